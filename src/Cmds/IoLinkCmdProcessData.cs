@@ -1,5 +1,4 @@
 #region Using Directives
-using SELBERO.DeviceDescription;
 using SELBERO.DTM.BusinessObject;
 using SELBERO.DTM.Communication;
 using SELBERO.DTM.DeviceDescription;
@@ -7,7 +6,6 @@ using SELBERO.DTM.General;
 
 using SELBERO.PROTOCOL.IOLINK.Cmds;
 using SELBERO.PROTOCOL.IOLINK.Communication;
-using SELBERO.PROTOCOL.IOLINK.ControlCodeHandler;
 
 using CWGenericBase;
 using System.Runtime.InteropServices;

@@ -8,7 +8,6 @@ using SELBERO.DTM.General;
 
 using SELBERO.PROTOCOL.IOLINK.Cmds;
 using SELBERO.PROTOCOL.IOLINK.Communication;
-using SELBERO.PROTOCOL.IOLINK.ControlCodeHandler;
 
 using CWGenericBase;
 using System.Runtime.InteropServices;

@@ -9,7 +9,6 @@ using SELBERO.DTM.DataItems;
 using SELBERO.PROTOCOL.IOLINK.DeviceDescription;
 using SELBERO.PROTOCOL.IOLINK.Communication;
 using SELBERO.DTM.BusinessObject;
-using SELBERO.PROTOCOL.IOLINK.Dtm.DataItems;
 
 using SELBERO.PF.R200Prt.Cmds;
 #endregion

@@ -1,7 +1,6 @@
 #region Using Directives
 using System.Xml;
 
-using SELBERO.DeviceDescription;
 using SELBERO.DTM.DeviceDescription;
 using SELBERO.PF.R200Prt.Dtm;
 using SELBERO.DTM.General;

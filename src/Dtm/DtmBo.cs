@@ -10,7 +10,6 @@ using SELBERO.DTM.DataItems;
 using SELBERO.DTM.Functions;
 using SELBERO.DTM.General;
 using SELBERO.DTM.Printing;
-using SELBERO.DTM.UserManagement;
 using SELBERO.DTM.DeviceDescription;
 using SELBERO.PF.R200Prt.DeviceDescription;
 using SELBERO.PF.R200Prt.Dtm.DataItems;

@@ -1,7 +1,6 @@
 #region Using Directives
  using System;
 
- using SELBERO.DeviceDescription;
  using SELBERO.DTM.BusinessObject;
 
 
@@ -10,12 +9,9 @@
  using SELBERO.DTM.DeviceDescription;
  
  using SELBERO.DTM.DataItems; 
- using SELBERO.DTM.Drawing;
  using SELBERO.DTM.General;
- using SELBERO.DTM.UI;
 using SELBERO.PF.R200Prt.Dtm;
 using SELBERO.PF.R200Prt.DeviceDescription;
-using SELBERO.DTM.WinForm.Scalable;
  using CWGenericBase;
 #endregion
 

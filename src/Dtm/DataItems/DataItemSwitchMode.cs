@@ -1,6 +1,5 @@
 #region Using Directives
 
- using SELBERO.DeviceDescription;
  using SELBERO.DTM.BusinessObject;
 
 
@@ -9,12 +8,9 @@
  using SELBERO.DTM.DeviceDescription;
  
  using SELBERO.DTM.DataItems; 
- using SELBERO.DTM.Drawing;
  using SELBERO.DTM.General;
- using SELBERO.DTM.UI;
 using SELBERO.PF.R200Prt.Dtm;
 using SELBERO.PF.R200Prt.DeviceDescription;
-using SELBERO.DTM.WinForm.Scalable;
  using CWGenericBase;
 #endregion
 
