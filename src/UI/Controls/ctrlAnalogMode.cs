@@ -514,8 +514,9 @@ namespace SELBERO.PF.R200Prt.UI.Controls
             {
                 if (setpoint2 > setpoint1)
                 {
-                    setpoint1 = m_SetPoint2;
-                    setpoint2 = m_SetPoint1;
+                    float ftemp = setpoint1;
+                    setpoint1 = setpoint2;
+                    setpoint2 = ftemp;
                 }
             }
             // The measurement offset is added after clamping, so a shifted setpoint can land

@@ -6,10 +6,8 @@ using SELBERO.BaseUI.Classes;
 using SELBERO.BaseUI.GenericControl;
 using SDKTYPELIBLib;
 using System.Resources;
-using Fdt;
 using System.Runtime.InteropServices;
 using SELBERO.DTM.General;
-using SELBERO.UICommunication;
 using SELBERO.BaseUI.General;
 
 namespace SELBERO.PF.R200Prt.UI.Controls

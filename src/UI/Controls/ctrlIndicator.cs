@@ -3,7 +3,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using SELBERO.BaseUI.GenericControl;
-using SELBERO.BaseUI.Interfaces;
 using SELBERO.BaseUI.General;
 using SDKTYPELIBLib;
 using SELBERO.BaseUI.Classes;

@@ -3,23 +3,14 @@
 namespace SELBERO.PF.R200Prt.UI.Display
 {
     using System.Windows.Forms;
-    using SELBERO.PF.FWBase.Classes.SampleApp;
-    using SELBERO.PF.BaseUi.UI.Tools;
-    using SELBERO.PF.BaseUi.UI.General;
-    using SELBERO.PF.FWBase.Classes.Cons;
-    using SELBERO.PF.FDT;
     using System.Windows.Forms.Layout;
     using System.Drawing;
-    using SELBERO.PF.BaseUi.UI.Events;
     using SELBERO.PF.BaseUi.UI.Controls;
-    using SELBERO.PF.BaseUi.LangRes;
     using SELBERO.PF.BaseUi.UI.Display;
     using SELBERO.BaseUI.GenericControl;
     using SELBERO.PF.BaseUi.General;
     using SELBERO.PF.R200Prt.Dtm;
-    using SELBERO.PF.R200Prt.UI.Tools;
     using SELBERO.PF.R200Prt.General;
-    using SELBERO.PF.R200Prt.LangRes;
     using SELBERO.PF.R200Prt.UI.Controls;
 
 #pragma warning restore 1591

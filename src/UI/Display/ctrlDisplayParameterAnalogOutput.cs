@@ -5,11 +5,9 @@ using System.Windows.Forms;
 using System.Runtime.InteropServices;
 
 using SELBERO.BaseUI;
-using SELBERO.BaseUI.Consts;
 using SELBERO.BaseUI.General;
 using SELBERO.BaseUI.Classes;
 using SELBERO.BaseUI.GenericControl;
-using SELBERO.BaseUI.SDK;
 using SELBERO.PF.BaseUi.General;
 using SELBERO.PF.R200Prt.Dtm;
 using SELBERO.PF.R200Prt.General;

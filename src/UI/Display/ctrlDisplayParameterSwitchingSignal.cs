@@ -5,8 +5,8 @@ namespace SELBERO.PF.R200Prt.UI.Display
     using System.Drawing;
     using System.Windows.Forms;
 
+    using SELBERO.BaseUI;
     using SELBERO.BaseUI.Classes;
-    using SELBERO.BaseUI.DataStorage;
     using SELBERO.BaseUI.General;
     using SELBERO.BaseUI.GenericControl;
     using SELBERO.PF.BaseUi.General;

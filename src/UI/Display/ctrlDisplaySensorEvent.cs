@@ -5,13 +5,11 @@ namespace SELBERO.PF.R200Prt.UI.Display {
     using System.Runtime.InteropServices;
     using System.ComponentModel;
 
-    using SELBERO.UI;
     using SELBERO.PF.BaseUi.UI.Display;
     using SELBERO.PF.BaseUi.UI.Controls;
     using SELBERO.BaseUI;
     using SELBERO.BaseUI.GenericControl;
 
-    using SELBERO.PF.Dtm;
     using SELBERO.PF.R200Prt.Dtm;
 
     [ComVisible(false)]

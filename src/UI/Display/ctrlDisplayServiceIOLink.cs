@@ -1,6 +1,5 @@
 using SELBERO.BaseUI;
 using SELBERO.BaseUI.GenericControl;
-using SELBERO.PF.BaseUi.Communication;
 using SELBERO.PF.BaseUi.General;
 using SELBERO.PF.BaseUi.UI.Display;
 using SELBERO.PF.R200Prt.Dtm;

@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using SELBERO.FdtBase;
 
 namespace SELBERO.PF.R200Prt.UI.Display
 {
