@@ -55,12 +55,11 @@ using System.Runtime.InteropServices;
             int index = 0;
 
             // Subindices 1 and 2 address the two byte delay times; subindex 3 addresses the one
-            // byte mode but still gets a two byte buffer, so its second byte stays 0. Any other
-            // subindex is treated as the full five byte record.
+            // byte mode. Any other subindex is treated as the full five byte record.
             if (iolinksubindex == 1 || iolinksubindex == 2)
                 cmddata = new byte[2];
             else if (iolinksubindex == 3)
-                cmddata = new byte[2];
+                cmddata = new byte[1];
             else
             {
                 cmddata = new byte[5];

@@ -36,11 +36,11 @@ namespace SELBERO.PROTOCOL.IOLINK.Communication
 
     /// <summary>
     /// Writes an ISDU record or subindex, or the process data output. The data of a command is
-    /// built from the data set when the transaction runs.
+    /// built from the data set when the transaction is made, so that reads queued before it
+    /// cannot change what it writes.
     /// </summary>
     public class IOLinkWriteTransactionInfo : BaseTransactionInfo
     {
-        private IoLinkBaseCmd m_Cmd;
         private bool m_ProcessData;
         private ushort m_Index;
         private byte m_Subindex;
@@ -50,10 +50,10 @@ namespace SELBERO.PROTOCOL.IOLINK.Communication
         public IOLinkWriteTransactionInfo(object communicationReference, IoLinkBaseCmd cmd, byte subindex)
             : base(communicationReference)
         {
-            m_Cmd = cmd;
             m_ProcessData = cmd.IsProcessData;
             m_Index = cmd.Index;
             m_Subindex = subindex;
+            m_Data = cmd.BuildCmdData(subindex);
         }
 
         private IOLinkWriteTransactionInfo(object communicationReference, bool processData, ushort index, byte subindex, byte[] data)
@@ -79,14 +79,13 @@ namespace SELBERO.PROTOCOL.IOLINK.Communication
 
         public override bool Execute(IFdtCommunication channel)
         {
-            byte[] data = m_Cmd != null ? m_Cmd.BuildCmdData(m_Subindex) : m_Data;
-            if (data == null)
+            if (m_Data == null)
             {
                 return false;
             }
             return m_ProcessData
-                ? channel.WriteProcessData(CommunicationReference, data)
-                : channel.WriteParameter(CommunicationReference, m_Index, m_Subindex, data);
+                ? channel.WriteProcessData(CommunicationReference, m_Data)
+                : channel.WriteParameter(CommunicationReference, m_Index, m_Subindex, m_Data);
         }
 
         public override string ToString()
