@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using CWBaseDefinitions;
@@ -16,27 +15,6 @@ namespace R200Prt.Tests
     /// </summary>
     public class OnlineTests : IDisposable
     {
-        /// <summary>The frame's dialogs: message boxes get Answer, their texts are kept.</summary>
-        private class TestFrame : IFdtContainer
-        {
-            public MSGBOXBTN Answer = MSGBOXBTN.MSGBOX_NO;
-            public List<string> Messages = new List<string>();
-
-            public MSGBOXBTN UserMessageBox(string text, MSGBOXTYPE type, MSGBOXBTNGROUP buttons, MSGBOXBTN defaultButton)
-            {
-                lock (Messages)
-                {
-                    Messages.Add(text);
-                }
-                return Answer;
-            }
-
-            public string UserFileDialog(bool save, string filter, string fileName)
-            {
-                return null;
-            }
-        }
-
         private TestFrame m_Frame = new TestFrame();
         private SimulatedSensor m_Sensor = new SimulatedSensor(1234, 66051, 50, 3000, 10);
         private DtmMain m_Dtm = new DtmMain();
@@ -55,16 +33,6 @@ namespace R200Prt.Tests
             m_Dtm.OfflineRequest();
         }
 
-        private static void WaitFor(Func<bool> condition)
-        {
-            DateTime deadline = DateTime.Now.AddSeconds(5);
-            while (!condition())
-            {
-                Assert.True(DateTime.Now < deadline, "timed out");
-                Thread.Sleep(20);
-            }
-        }
-
         /// <summary>A big-endian number the sensor answers.</summary>
         private static int Number(byte[] data)
         {
@@ -75,7 +43,7 @@ namespace R200Prt.Tests
         private void GoOnline()
         {
             Assert.True(m_Dtm.OnlineRequest());
-            WaitFor(() => m_Bo.GetDataItem<string>(VAR.VarIOLinkDeviceId).Value == "66051");
+            TestFrame.WaitFor(() => m_Bo.GetDataItem<string>(VAR.VarIOLinkDeviceId).Value == "66051");
         }
 
         private void Press(VAR button)
@@ -89,7 +57,7 @@ namespace R200Prt.Tests
             Assert.True(m_Sensor.Write(60, 1, new byte[] { 0, 0, 0x30, 0x39 }));
             GoOnline();
             Press(VAR.ButtonUpload);
-            WaitFor(() => m_Bo.GetDataItem<float>(VAR.VarSetPoint11).Value == 1234.5f);
+            TestFrame.WaitFor(() => m_Bo.GetDataItem<float>(VAR.VarSetPoint11).Value == 1234.5f);
         }
 
         [Fact]
@@ -98,7 +66,7 @@ namespace R200Prt.Tests
             GoOnline();
             Assert.True(m_Bo.GetDataItem(VAR.VarSetPoint21).SetValueFromUI("2000"));
             Press(VAR.ButtonDownload);
-            WaitFor(() => Number(m_Sensor.Read(60, 2)) == 20000);
+            TestFrame.WaitFor(() => Number(m_Sensor.Read(60, 2)) == 20000);
         }
 
         [Fact]
@@ -120,9 +88,9 @@ namespace R200Prt.Tests
             DataItem<string> text = m_Bo.GetDataItem<string>(VAR.VarDistanceText);
             m_Sensor.FixedDistance = 1500f;
             GoOnline();
-            WaitFor(() => m_Bo.GetDataItem<float>(VAR.VarDistance).Value == 1500f);
+            TestFrame.WaitFor(() => m_Bo.GetDataItem<float>(VAR.VarDistance).Value == 1500f);
             m_Sensor.FixedDistance = 812.5f;
-            WaitFor(() => text.Value == 812.5f.ToString("0.0"));
+            TestFrame.WaitFor(() => text.Value == 812.5f.ToString("0.0"));
 
             Assert.True(m_Dtm.OfflineRequest());
             Assert.Equal("-/-", text.Value);
@@ -135,7 +103,7 @@ namespace R200Prt.Tests
             m_Sensor.FixedDistance = 1700f;
             GoOnline();
             Press(VAR.ButtonTeachSetPoint12);
-            WaitFor(() => m_Bo.GetDataItem<float>(VAR.VarSetPoint12).Value == 1700f);
+            TestFrame.WaitFor(() => m_Bo.GetDataItem<float>(VAR.VarSetPoint12).Value == 1700f);
             Assert.Equal(17000, Number(m_Sensor.Read(62, 1)));
             Assert.Equal(15250, Number(m_Sensor.Read(60, 1)));
         }
@@ -146,7 +114,7 @@ namespace R200Prt.Tests
             m_Sensor.FixedDistance = 5000f;
             GoOnline();
             Press(VAR.ButtonTeachSetPoint11);
-            WaitFor(() => m_Frame.Messages.Contains(m_Bo.GetLangStringMsg("MsgReadTeachInFailed")));
+            TestFrame.WaitFor(() => m_Frame.Messages.Contains(m_Bo.GetLangStringMsg("MsgReadTeachInFailed")));
         }
 
         [Fact]
@@ -157,11 +125,11 @@ namespace R200Prt.Tests
             Press(VAR.ButtonRestoreFactorySettings);
             // An upload queued after No still finds the sensor's value.
             Press(VAR.ButtonUpload);
-            WaitFor(() => m_Bo.GetDataItem<float>(VAR.VarSetPoint11).Value == 1234.5f);
+            TestFrame.WaitFor(() => m_Bo.GetDataItem<float>(VAR.VarSetPoint11).Value == 1234.5f);
 
             m_Frame.Answer = MSGBOXBTN.MSGBOX_YES;
             Press(VAR.ButtonRestoreFactorySettings);
-            WaitFor(() => Number(m_Sensor.Read(60, 1)) == 15250);
+            TestFrame.WaitFor(() => Number(m_Sensor.Read(60, 1)) == 15250);
             Assert.Equal(2, m_Frame.Messages.Count(m => m == m_Bo.GetLangStringMsg("MsgRestoreFactorySettings")));
         }
 
@@ -172,7 +140,7 @@ namespace R200Prt.Tests
             Press(VAR.VarLocatorIndication);
             m_Bo.GetDataItem<int>(VAR.VarDelayMode1).Value = 1;
             Assert.True(m_Bo.GetDataItem(VAR.VarWriteValue).SetValueFromUI(VAR.VarDelayMode1.ToString()));
-            WaitFor(() => m_Sensor.Read(127, 0)[0] == 1 && m_Sensor.Read(64, 3)[0] == 1);
+            TestFrame.WaitFor(() => m_Sensor.Read(127, 0)[0] == 1 && m_Sensor.Read(64, 3)[0] == 1);
         }
 
         [Fact]
@@ -180,7 +148,7 @@ namespace R200Prt.Tests
         {
             GoOnline();
             Assert.True(m_Bo.GetDataItem(VAR.VarProcessDataOutput).SetValueFromUI("02"));
-            WaitFor(() => m_Bo.GetDataItem<string>(VAR.VarDistanceText).Value == "no value");
+            TestFrame.WaitFor(() => m_Bo.GetDataItem<string>(VAR.VarDistanceText).Value == "no value");
         }
     }
 }

@@ -188,6 +188,9 @@ namespace SELBERO.PF.R200Prt.Dtm
 				controlFunc.PrintVariable = VAR.ControlParameter;
 				AddFunction(controlFunc);
 				AddDataItem(new DataItem<string>(VAR.ControlParameter, "", false));
+				UIStandardFunction aboutFunc = new UIStandardFunction(DtmVersionConsts.CFUNCID_ABOUT, DtmVersionConsts.CGUI_PROGID_ABOUT, enumUIStandardType.MenuControlUserInterface);
+				aboutFunc.PrintVariable = VAR.MenuAbout;
+				AddFunction(aboutFunc);
 
 				AddDataItem(new DataItem<string>(VAR.VarDeviceName, devdesc.DeviceName, false));
 				AddDataItem(new DataItem<string>(VAR.PictureDeviceLogo, devdesc.DevicePicture, false));

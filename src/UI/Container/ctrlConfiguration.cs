@@ -146,7 +146,7 @@ namespace SELBERO.PF.R200Prt.UI.Container
 				{
 					// The online view gets the initial state as "disconnected" whenever the
 					// current state is anything other than connected.
-					variablemanagedObject2.OnConnectionStatusChange((enumSDKConnectionState.SDKConnectionState_eConnect != this.CurrentConnectionState));
+					variablemanagedObject2.OnConnectionStatusChange((enumSDKConnectionState.SDKConnectionState_eConnect == this.CurrentConnectionState));
 				}
             }
 

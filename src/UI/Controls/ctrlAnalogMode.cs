@@ -21,7 +21,7 @@ namespace SELBERO.PF.R200Prt.UI.Controls
     {
         const int CRAND = 5;
 
-        private Container components;
+        private System.ComponentModel.Container components;
 
         //Variables
         private int m_MeasurementRangeMin;

@@ -20,7 +20,7 @@ namespace SELBERO.PF.R200Prt.UI.Controls
     {
         private const int CRADIUS = 4;
 
-        private Container components;
+        private System.ComponentModel.Container components;
         private SELBERO.PF.BaseUi.UI.Controls.ctrlLED ctrlLED;
         private ctrlSwitchMode ctrlSwitchMode;
         private BaseLabel lblSwitch1;

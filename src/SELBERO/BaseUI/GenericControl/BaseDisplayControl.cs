@@ -63,6 +63,11 @@ namespace SELBERO.BaseUI.GenericControl
 
         void IBaseVariableManager.InitializeControl(IDisplayManager manager)
         {
+            if (m_Manager != null)
+            {
+                // Already bound, e.g. by its window before the window's base bound its children.
+                return;
+            }
             m_Manager = manager;
             OnInitialised();
             VariableControlHelper.InitializeChildren(this, this);

@@ -1,0 +1,149 @@
+using System.Runtime.InteropServices;
+using SELBERO.PF.R200Prt.Dtm;
+using SELBERO.PF.BaseUi.UI.Display;
+
+namespace SELBERO.PF.R200Prt.UI.Display
+{
+    /// <summary>
+    /// Process data page of the devices that are not OQT: the same bit views of the process data
+    /// input and output as ctrlDisplayDiagnosisProcessDataOqt, but read-only (the output bits
+    /// cannot be toggled by clicking).
+    /// </summary>
+    [ComVisible(false)]
+    public class ctrlDisplayDiagnosisProcessData : ctrlBaseDisplayControl
+    {
+        #region Designer created Member -------------------------------------------------
+
+        private System.ComponentModel.Container components = null;
+        private SELBERO.PF.R200Prt.UI.Controls.ctrlProcessData ctrlProcessDataInput;
+        private SELBERO.PF.R200Prt.UI.Controls.ctrlProcessData ctrlProcessDataOutput;
+        private SELBERO.BaseUI.GenericControl.BaseLabel lblCProcessInput;
+        private SELBERO.BaseUI.GenericControl.BaseLabel lblCProcessDataOutput;
+
+        #endregion
+
+        #region Constructor, Destructor ------------------------------------------
+
+        /// <summary>
+        /// Page named by VAR.MenuDiagnosisProcessData, like its OQT sibling.
+        /// </summary>
+        public ctrlDisplayDiagnosisProcessData()
+            : base(VAR.MenuDiagnosisProcessData.ToString())
+        {
+            InitializeComponent();
+
+            this.lblCProcessInput.VariableName = VAR.LabelProcessDataInput.ToString();
+
+            //ProcessDataIn generic control
+            this.ctrlProcessDataInput.NumberRangeVariableName = VAR.LabelMeasurementValue.ToString();
+            this.ctrlProcessDataInput.NotUsedVariableName = VAR.LabelNotUsed.ToString();
+            this.ctrlProcessDataInput.Value1VariableName = VAR.LabelSwitchSignal1.ToString();
+            this.ctrlProcessDataInput.Value2VariableName = VAR.LabelSwitchSignal2.ToString();
+            this.ctrlProcessDataInput.VariableName = VAR.VarProcessDataInput.ToString();
+
+            //ProcessDataOut generic control; shown only, no BitClicked handler
+            this.lblCProcessDataOutput.VariableName = VAR.LabelDiagnosisProcessDataOutput.ToString();
+            this.ctrlProcessDataOutput.NumberRangeVariableName = VAR.LabelMeasurementValue.ToString();
+            this.ctrlProcessDataOutput.NotUsedVariableName = VAR.LabelNotUsed.ToString();
+            this.ctrlProcessDataOutput.Value1VariableName = VAR.LabelEmitterOff.ToString();
+            this.ctrlProcessDataOutput.Value2VariableName = VAR.LabelHoldMode.ToString();
+            this.ctrlProcessDataOutput.VariableName = VAR.VarProcessDataOutput.ToString();
+
+            // The current designed size becomes the scroll minimum, so smaller windows scroll
+            // instead of squeezing the controls.
+            this.AutoScrollMinSize = this.Size;
+        }
+
+        /// <summary> 
+        /// Clean up any resources being used.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                if (components != null)
+                {
+                    components.Dispose();
+                }
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Designer created code -------------------------------------------------
+
+        private void InitializeComponent()
+        {
+            this.lblCProcessDataOutput = new SELBERO.BaseUI.GenericControl.BaseLabel();
+            this.ctrlProcessDataOutput = new SELBERO.PF.R200Prt.UI.Controls.ctrlProcessData();
+            this.ctrlProcessDataInput = new SELBERO.PF.R200Prt.UI.Controls.ctrlProcessData();
+            this.lblCProcessInput = new SELBERO.BaseUI.GenericControl.BaseLabel();
+            this.SuspendLayout();
+            // 
+            // lblCProcessDataOutput
+            // 
+            this.lblCProcessDataOutput.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblCProcessDataOutput.Location = new System.Drawing.Point(12, 217);
+            this.lblCProcessDataOutput.Name = "lblCProcessDataOutput";
+            this.lblCProcessDataOutput.Size = new System.Drawing.Size(268, 36);
+            this.lblCProcessDataOutput.TabIndex = 142;
+            this.lblCProcessDataOutput.Text = "#ProcessDataOutput#";
+            this.lblCProcessDataOutput.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lblCProcessDataOutput.UseMnemonic = false;
+            // 
+            // ctrlProcessDataOutput
+            // 
+            this.ctrlProcessDataOutput.BitNotUsedRange = 6;
+            this.ctrlProcessDataOutput.BitNumberRange = 0;
+            this.ctrlProcessDataOutput.BitRange = 8;
+            this.ctrlProcessDataOutput.BitScaleRange = 0;
+            this.ctrlProcessDataOutput.Dataset = SELBERO.BaseUI.enumDataset.Online;
+            this.ctrlProcessDataOutput.Location = new System.Drawing.Point(16, 256);
+            this.ctrlProcessDataOutput.Name = "ctrlProcessDataOutput";
+            this.ctrlProcessDataOutput.ShowBorder = false;
+            this.ctrlProcessDataOutput.Size = new System.Drawing.Size(340, 138);
+            this.ctrlProcessDataOutput.TabIndex = 144;
+            // 
+            // ctrlProcessDataInput
+            // 
+            this.ctrlProcessDataInput.BitNotUsedRange = 6;
+            this.ctrlProcessDataInput.BitNumberRange = 0;
+            this.ctrlProcessDataInput.BitRange = 8;
+            this.ctrlProcessDataInput.BitScaleRange = 0;
+            this.ctrlProcessDataInput.Dataset = SELBERO.BaseUI.enumDataset.Online;
+            this.ctrlProcessDataInput.Location = new System.Drawing.Point(16, 42);
+            this.ctrlProcessDataInput.Name = "ctrlProcessDataInput";
+            this.ctrlProcessDataInput.ShowBorder = false;
+            this.ctrlProcessDataInput.Size = new System.Drawing.Size(340, 172);
+            this.ctrlProcessDataInput.TabIndex = 143;
+            // 
+            // lblCProcessInput
+            // 
+            this.lblCProcessInput.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblCProcessInput.Location = new System.Drawing.Point(8, 6);
+            this.lblCProcessInput.Name = "lblCProcessInput";
+            this.lblCProcessInput.Size = new System.Drawing.Size(268, 36);
+            this.lblCProcessInput.TabIndex = 145;
+            this.lblCProcessInput.Text = "#ProcessDataInput#";
+            this.lblCProcessInput.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lblCProcessInput.UseMnemonic = false;
+            // 
+            // ctrlDisplayDiagnosisProcessData
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
+            this.AutoScroll = true;
+            this.Controls.Add(this.lblCProcessInput);
+            this.Controls.Add(this.ctrlProcessDataOutput);
+            this.Controls.Add(this.ctrlProcessDataInput);
+            this.Controls.Add(this.lblCProcessDataOutput);
+            this.Name = "ctrlDisplayDiagnosisProcessData";
+            this.Size = new System.Drawing.Size(395, 402);
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        #endregion
+    }
+}
