@@ -9,6 +9,9 @@ using Jigfdt.Fdt100;
 using SELBERO.PF.R200Prt.Dtm;
 using Xunit;
 
+// The tests drive windows and the DTM's timers; they run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace R200Prt.Tests
 {
     /// <summary>

@@ -93,7 +93,7 @@ namespace SELBERO.BaseUI.GenericControl
                 {
                     foreach (KeyValuePair<int, string> entry in item.EnumTexts)
                     {
-                        int index = Items.Add(new EnumItem() { Value = entry.Key, Text = Format(entry.Key, entry.Value) });
+                        int index = Items.Add(new EnumItem() { Value = entry.Key, Text = FormatItem(entry.Key, entry.Value) });
                         if (entry.Key == value)
                         {
                             SelectedIndex = index;
@@ -107,7 +107,7 @@ namespace SELBERO.BaseUI.GenericControl
             }
         }
 
-        private string Format(int value, string text)
+        private string FormatItem(int value, string text)
         {
             switch (ShowEnumItems)
             {
