@@ -52,6 +52,7 @@ namespace SELBERO.PF.R200Prt.UI.Display
             // These state controls report writes through the shared write variable; the Smart Hold
             // state control gets the same binding further down.
             ctrlVSSignalFilterAveraging.WriteVariableName = VAR.VarWriteValue.ToString();
+            ctrlVSSignalFilterAveragingOQT.WriteVariableName = VAR.VarWriteValue.ToString();
             ctrlVSMeasurementOffset.WriteVariableName = VAR.VarWriteValue.ToString();
 
 

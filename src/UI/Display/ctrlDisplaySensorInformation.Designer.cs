@@ -45,6 +45,7 @@ namespace SELBERO.PF.R200Prt.UI.Display {
 
             this.ctrlVSApplicationTag.WriteVariableName = SELBERO.PF.R200Prt.Dtm.VAR.VarWriteValue.ToString();
             this.ctrlVSFunctionTag.WriteVariableName = SELBERO.PF.R200Prt.Dtm.VAR.VarWriteValue.ToString();
+            this.ctrlVSLocationTag.WriteVariableName = SELBERO.PF.R200Prt.Dtm.VAR.VarWriteValue.ToString();
 
             this.lblCVendor.VariableName = SELBERO.PF.R200Prt.Dtm.VAR.VarDeviceManufacturer.ToString();
             this.txtVendor.VariableName = SELBERO.PF.R200Prt.Dtm.VAR.VarDeviceManufacturer.ToString();

@@ -192,7 +192,7 @@ namespace SELBERO.PF.R200Prt.UI.Display
             this.ctrlVSOutputFunction.AutoWrite = true;
             this.ctrlVSOutputFunction.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.Text;
             this.ctrlVSOutputFunction.LabelUsage = SELBERO.BaseUI.enumLabelUsage.Description;
-            this.ctrlVSOutputFunction.Location = new System.Drawing.Point(12, 295);
+            this.ctrlVSOutputFunction.Location = new System.Drawing.Point(12, 149);
             this.ctrlVSOutputFunction.Name = "ctrlVSOutputFunction";
             this.ctrlVSOutputFunction.ShowBorder = false;
             this.ctrlVSOutputFunction.ShowStatus = false;
@@ -205,7 +205,7 @@ namespace SELBERO.PF.R200Prt.UI.Display
             this.ctrlVSInputFunction.AutoWrite = true;
             this.ctrlVSInputFunction.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.Text;
             this.ctrlVSInputFunction.LabelUsage = SELBERO.BaseUI.enumLabelUsage.Description;
-            this.ctrlVSInputFunction.Location = new System.Drawing.Point(10, 149);
+            this.ctrlVSInputFunction.Location = new System.Drawing.Point(10, 295);
             this.ctrlVSInputFunction.Name = "ctrlVSInputFunction";
             this.ctrlVSInputFunction.ShowBorder = false;
             this.ctrlVSInputFunction.ShowStatus = false;

@@ -21,7 +21,7 @@ namespace SELBERO.PF.R200Prt.UI.Display
             InitializeComponent();
 
             // set labels
-            lblHeadline.VariableName = Dtm.VAR.LabelProcessDataOutput.ToString();
+            lblHeadline.VariableName = Dtm.VAR.LabelIOConfiguration.ToString();
 
             // Size here is the 487x510 layout set in InitializeComponent, so it must be read after
             // that call. With AutoScroll on, scrollbars appear whenever the host shrinks the page
@@ -34,6 +34,7 @@ namespace SELBERO.PF.R200Prt.UI.Display
             // same VarWriteValue variable.
             ctrlVSOutputFunction.WriteVariableName = Dtm.VAR.VarWriteValue.ToString();
             ctrlVSInputFunction.WriteVariableName = Dtm.VAR.VarWriteValue.ToString();
+            ctrlVSInputType.WriteVariableName = Dtm.VAR.VarWriteValue.ToString();
             ctrlVSEmitterControl.WriteVariableName = Dtm.VAR.VarWriteValue.ToString();
             ctrlVSEvaluationHoldControl.WriteVariableName = Dtm.VAR.VarWriteValue.ToString();
 
@@ -56,7 +57,7 @@ namespace SELBERO.PF.R200Prt.UI.Display
             cmbInputType.VariableName = Dtm.VAR.VarInputType.ToString();
             ctrlVSInputType.VariableName = Dtm.VAR.VarInputType.ToString();
 
-            lblCProcessDataOutput.VariableName = Dtm.VAR.LabelIOConfiguration.ToString();
+            lblCProcessDataOutput.VariableName = Dtm.VAR.LabelProcessDataOutput.ToString();
 
             lblCEmitterControl.VariableName = Dtm.VAR.VarEmitterControl.ToString();
             cmbEmitterControl.VariableName = Dtm.VAR.VarEmitterControl.ToString();

@@ -60,6 +60,10 @@ namespace SELBERO.BaseUI.GenericControl
         void IBaseVariableManager.InitializeControl(IDisplayManager manager)
         {
             m_BackColor = BackColor;
+            if (m_LabelType == EnumBaseLabelType.NoBorder)
+            {
+                BorderStyle = BorderStyle.None;
+            }
             if (m_VariableName != "")
             {
                 manager.AddUIDataItem(Dataset, m_VariableName, UIDataItem_Update,
@@ -78,7 +82,7 @@ namespace SELBERO.BaseUI.GenericControl
 
         private bool ShowsUnit
         {
-            get { return m_LabelType >= EnumBaseLabelType.Unit && m_LabelType <= EnumBaseLabelType.BasicLabel; }
+            get { return m_LabelType >= EnumBaseLabelType.Unit && m_LabelType <= EnumBaseLabelType.NoBorder; }
         }
 
         private void UIDataItem_Update(UIDataItem item, enumVarAttribute attribute)

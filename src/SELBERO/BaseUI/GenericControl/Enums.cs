@@ -7,7 +7,6 @@ namespace SELBERO.BaseUI.GenericControl
     {
         /// <summary>The language text of the variable (the default).</summary>
         Caption = 0,
-        NoBorder,
         /// <summary>The value of the variable (its enumeration text where it has one).</summary>
         Value,
         Default,
@@ -28,6 +27,8 @@ namespace SELBERO.BaseUI.GenericControl
         UNITONLY,
         Bare,
         BasicLabel,
+        /// <summary>The unit, drawn without a frame.</summary>
+        NoBorder,
         /// <summary>The designer text stays.</summary>
         PresentationOnly,
         /// <summary>The value text as caption (check boxes); for state markers: a short text.</summary>
