@@ -57,6 +57,12 @@ namespace SELBERO.BaseUI.Classes
         /// <summary>The read-only handling that applies now.</summary>
         public enumReadOnlyHandling ReadOnlyHandling { get; internal set; }
 
+        /// <summary>True while the variable cannot be edited (read-only or forbidden).</summary>
+        public bool IsReadOnly
+        {
+            get { return ReadOnlyHandling == enumReadOnlyHandling.ReadOnly || ReadOnlyHandling == enumReadOnlyHandling.Forbidden; }
+        }
+
         /// <summary>True when the value differs from the value last read from the device.</summary>
         public bool DiffersFromDevice { get; internal set; }
 

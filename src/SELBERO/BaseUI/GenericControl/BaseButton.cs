@@ -1,7 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
 using SELBERO.BaseUI.Classes;
-using SELBERO.DTM.DataItems;
 
 namespace SELBERO.BaseUI.GenericControl
 {
@@ -62,7 +61,7 @@ namespace SELBERO.BaseUI.GenericControl
                     Visible = item.IsVisible;
                     break;
                 case enumVarAttribute.ReadOnly:
-                    bool readOnly = item.ReadOnlyHandling == enumReadOnlyHandling.ReadOnly || item.ReadOnlyHandling == enumReadOnlyHandling.Forbidden;
+                    bool readOnly = item.IsReadOnly;
                     Enabled = !readOnly;
                     Color color = readOnly ? ReadOnlyColor : ValueColor;
                     if (color != Color.Empty)

@@ -1,7 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
 using SELBERO.BaseUI.Classes;
-using SELBERO.DTM.DataItems;
 using SELBERO.DTM.General;
 
 namespace SELBERO.BaseUI.GenericControl
@@ -64,7 +63,7 @@ namespace SELBERO.BaseUI.GenericControl
                     Visible = item.IsVisible;
                     break;
                 case enumVarAttribute.ReadOnly:
-                    Enabled = item.ReadOnlyHandling != enumReadOnlyHandling.ReadOnly && item.ReadOnlyHandling != enumReadOnlyHandling.Forbidden;
+                    Enabled = !item.IsReadOnly;
                     break;
             }
         }

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using SELBERO.BaseUI.Classes;
-using SELBERO.DTM.DataItems;
 using SELBERO.DTM.General;
 
 namespace SELBERO.BaseUI.GenericControl
@@ -74,7 +73,7 @@ namespace SELBERO.BaseUI.GenericControl
                     Visible = item.IsVisible;
                     break;
                 case enumVarAttribute.ReadOnly:
-                    bool readOnly = item.ReadOnlyHandling == enumReadOnlyHandling.ReadOnly || item.ReadOnlyHandling == enumReadOnlyHandling.Forbidden;
+                    bool readOnly = item.IsReadOnly;
                     Enabled = !readOnly;
                     BackColor = (readOnly && ReadOnlyBackColor != Color.Empty) ? ReadOnlyBackColor : m_BackColor;
                     break;

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
 using SELBERO.BaseUI.Classes;
-using SELBERO.DTM.DataItems;
 using SELBERO.PF.BaseUi.General;
 
 namespace SELBERO.BaseUI.GenericControl
@@ -113,7 +112,7 @@ namespace SELBERO.BaseUI.GenericControl
                     Visible = !m_UseValidity || item.IsVisible;
                     break;
                 case enumVarAttribute.ReadOnly:
-                    bool readOnly = item.ReadOnlyHandling == enumReadOnlyHandling.ReadOnly || item.ReadOnlyHandling == enumReadOnlyHandling.Forbidden;
+                    bool readOnly = item.IsReadOnly;
                     if (UseHandling && ReadonlyHandlingMode == enumReadonlyHandlingMode.Disabled)
                     {
                         Enabled = !readOnly;

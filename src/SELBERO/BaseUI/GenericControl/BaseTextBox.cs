@@ -91,7 +91,7 @@ namespace SELBERO.BaseUI.GenericControl
                     Visible = item.IsVisible;
                     break;
                 case enumVarAttribute.ReadOnly:
-                    bool readOnly = m_DesignReadOnly || item.ReadOnlyHandling == enumReadOnlyHandling.ReadOnly || item.ReadOnlyHandling == enumReadOnlyHandling.Forbidden;
+                    bool readOnly = m_DesignReadOnly || item.IsReadOnly;
                     ReadOnly = readOnly;
                     Enabled = item.ReadOnlyHandling != enumReadOnlyHandling.Forbidden
                         && !(readOnly && !m_DesignReadOnly && ReadonlyHandlingMode == enumReadonlyHandlingMode.Disabled);

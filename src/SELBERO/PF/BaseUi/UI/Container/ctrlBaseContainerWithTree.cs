@@ -290,13 +290,8 @@ namespace SELBERO.PF.BaseUi.UI.Container
 
         private void OnValidationFailed(UIDataItem item, enumVarAttribute attribute)
         {
-            if (IsDisposed)
+            if (!VariableControlHelper.OnUiThread(this, delegate { OnValidationFailed(item, attribute); }))
             {
-                return;
-            }
-            if (InvokeRequired)
-            {
-                BeginInvoke(new SELBERO.BaseUI.General.Action<UIDataItem, enumVarAttribute>(OnValidationFailed), item, attribute);
                 return;
             }
             string variable = item.Value as string;

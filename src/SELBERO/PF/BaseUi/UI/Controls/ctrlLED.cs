@@ -78,13 +78,8 @@ namespace SELBERO.PF.BaseUi.UI.Controls
 
         private void UIDataItem_Update(UIDataItem item, enumVarAttribute attribute)
         {
-            if (IsDisposed)
+            if (!VariableControlHelper.OnUiThread(this, delegate { UIDataItem_Update(item, attribute); }))
             {
-                return;
-            }
-            if (InvokeRequired)
-            {
-                BeginInvoke(new SELBERO.BaseUI.General.Action<UIDataItem, enumVarAttribute>(UIDataItem_Update), item, attribute);
                 return;
             }
             Value = ToolFunctions.ToInt(item.Value);
