@@ -1,9 +1,14 @@
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using SELBERO.BaseUI.GenericControl;
+using SELBERO.DTM.General;
 using SELBERO.PF.BaseUi.UI.Controls;
 using SELBERO.PF.R200Prt.Dtm;
+using SELBERO.PF.R200Prt.UI.Controls;
+using SELBERO.PF.R200Prt.Ui.Controls;
 using SELBERO.PF.R200Prt.UI.Display;
 using Stubs.Sensor;
 using Xunit;
@@ -60,6 +65,24 @@ namespace R200Prt.Tests
         {
             Control window = TestFrame.OpenFunction(DatasetTests.CreateDtm("OQT3000S"), DtmVersionConsts.CFUNCID_CONFIGURATION);
             Assert.Equal(0, Find<ctrlGauge>(window).Value);
+            Assert.Equal("-/-", FindAll<BaseLabel>(Find<ctrlQuality>(window)).Single().Text);
+        }
+
+        [Fact]
+        public void OnlineViewDrawsTheDistanceBar()
+        {
+            SimulatedSensor sensor = new SimulatedSensor(1234, 66051, 50, 3000, 10) { FixedDistance = 2000f };
+            DtmMain dtm = DatasetTests.CreateDtm("OQT3000S");
+            dtm.SetCommunication(new SimulatedIoLinkPort(sensor));
+            Assert.True(dtm.OnlineRequest());
+            ctrlGauge gauge = Find<ctrlGauge>(TestFrame.OpenFunction(dtm, DtmVersionConsts.CFUNCID_CONFIGURATION));
+            TestFrame.WaitFor(() => gauge.Value != 0);
+            using (Bitmap bar = new Bitmap(gauge.Width, gauge.Height))
+            {
+                gauge.DrawToBitmap(bar, new Rectangle(0, 0, bar.Width, bar.Height));
+                Assert.Equal(gauge.BarColor.ToArgb(), bar.GetPixel(2, gauge.Height / 2).ToArgb());
+            }
+            dtm.OfflineRequest();
         }
 
         [Fact]
@@ -79,6 +102,28 @@ namespace R200Prt.Tests
             Assert.Equal(System.Drawing.FontStyle.Bold, tree.SelectedNode.NodeFont.Style);
             FindAll<Button>(window).First(b => b.Text == "Apply").PerformClick();
             TestFrame.WaitFor(() => sensor.Read(60, 1).Aggregate(0, (v, b) => (v << 8) | b) == 12345);
+            dtm.OfflineRequest();
+        }
+
+        [Fact]
+        public void OutputBitLabelledHoldModeHoldsTheDistance()
+        {
+            SimulatedSensor sensor = new SimulatedSensor(1234, 66051, 50, 3000, 10);
+            DtmMain dtm = DatasetTests.CreateDtm("OQT3000S");
+            dtm.SetCommunication(new SimulatedIoLinkPort(sensor));
+            Assert.True(dtm.OnlineRequest());
+            Control window = TestFrame.OpenFunction(dtm, DtmVersionConsts.CFUNCID_CONFIGURATION);
+            TreeView tree = Find<TreeView>(window);
+            tree.SelectedNode = AllNodes(tree.Nodes).First(n => n.Name == VAR.MenuDiagnosisProcessData.ToString());
+            ctrlProcessData output = FindAll<ctrlProcessData>(window).First(c => c.VariableName == VAR.VarProcessDataOutput.ToString());
+            TestFrame.WaitFor(() => output.Value != null);
+
+            // The first label is drawn at the LSB, the rightmost of the eight bit columns.
+            Assert.Equal("Hold mode", ((DtmBo)dtm.BOModule).GetLangString(output.Value1VariableName, ""));
+            System.EventHandler<BaseEventArgs<int>> click = (System.EventHandler<BaseEventArgs<int>>)typeof(ctrlProcessData)
+                .GetField("BitClicked", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(output);
+            click(output, new BaseEventArgs<int>(7));
+            TestFrame.WaitFor(() => sensor.ReadProcessData(false)[0] == 1);
             dtm.OfflineRequest();
         }
 

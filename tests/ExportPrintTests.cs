@@ -42,5 +42,13 @@ namespace R200Prt.Tests
             Assert.Contains("Set point 1: 777.7 mm", print);
             Assert.Equal(analog, print.Contains("Analog output"));
         }
+
+        [Fact]
+        public void PrintLinesShowTheirOwnValues()
+        {
+            string print = ((IDtmDocumentation)DatasetTests.CreateDtm("OQT3000S")).GetDocumentation(null);
+            Assert.Contains("Operating hours: -/- h", print);
+            Assert.DoesNotContain("OQT 3000 switching", print);
+        }
     }
 }

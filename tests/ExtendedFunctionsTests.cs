@@ -57,6 +57,18 @@ namespace R200Prt.Tests
         }
 
         [Fact]
+        public void FileThatIsNoDataSetIsRefused()
+        {
+            DtmBo bo;
+            Control window = OpenPanel("OQT3000S", out bo);
+            File.WriteAllText(m_Frame.File, "not a data set");
+            bo.GetDataItem<float>(VAR.VarSetPoint11).Value = 777.7f;
+            Button(window, VAR.ButtonLoadData).PerformClick();
+            Assert.Equal(777.7f, bo.GetDataItem<float>(VAR.VarSetPoint11).Value);
+            Assert.Equal(bo.GetLangStringMsg("MsgImportWrongDeviceType"), Assert.Single(m_Frame.Messages));
+        }
+
+        [Fact]
         public void DefaultResetsTheDatasetOnlyWhenConfirmed()
         {
             DtmBo bo;

@@ -118,6 +118,20 @@ namespace R200Prt.Tests
         }
 
         [Fact]
+        public void FailuresOfASilentSensorAreToldOncePerAction()
+        {
+            GoOnline();
+            m_Frame.Answer = MSGBOXBTN.MSGBOX_YES;
+            Press(VAR.ButtonBackToBox);
+            Press(VAR.ButtonUpload);
+            Press(VAR.ButtonDownload);
+            // Going offline runs what is queued; cyclic reads failed all the while without a message.
+            Assert.True(m_Dtm.OfflineRequest());
+            Assert.False(m_Dtm.OnlineRequest());
+            Assert.Equal(new[] { "MsgBackToBox", "MsgReadCmdFail", "MsgWriteCmdFail", "MsgReadCmdFail" }.Select(m_Bo.GetLangStringMsg), m_Frame.Messages);
+        }
+
+        [Fact]
         public void RestoreFactorySettingsResetsTheSensorOnlyWhenConfirmed()
         {
             Assert.True(m_Sensor.Write(60, 1, new byte[] { 0, 0, 0x30, 0x39 }));

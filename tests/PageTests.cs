@@ -45,6 +45,12 @@ namespace R200Prt.Tests
         }
 
         [Fact]
+        public void TeachButtonShowsItsLanguageText()
+        {
+            Assert.Equal("Teach", Find<BaseButton>("btTeachSetPoint1").Text);
+        }
+
+        [Fact]
         public void OutOfRangeEntryIsRefusedAndNamed()
         {
             BaseTextBox box = Find<BaseTextBox>("txtSetPoint1");

@@ -45,8 +45,8 @@ namespace SELBERO.PF.R200Prt.UI.Display
             this.lblCProcessDataOutput.VariableName = VAR.LabelDiagnosisProcessDataOutput.ToString();
             this.ctrlProcessDataOutput.NumberRangeVariableName = VAR.LabelMeasurementValue.ToString();
             this.ctrlProcessDataOutput.NotUsedVariableName = VAR.LabelNotUsed.ToString();
-            this.ctrlProcessDataOutput.Value1VariableName = VAR.LabelEmitterOff.ToString();
-            this.ctrlProcessDataOutput.Value2VariableName = VAR.LabelHoldMode.ToString();
+            this.ctrlProcessDataOutput.Value1VariableName = VAR.LabelHoldMode.ToString();
+            this.ctrlProcessDataOutput.Value2VariableName = VAR.LabelEmitterOff.ToString();
             this.ctrlProcessDataOutput.VariableName = VAR.VarProcessDataOutput.ToString();
 
             // The current designed size becomes the scroll minimum, so smaller windows scroll

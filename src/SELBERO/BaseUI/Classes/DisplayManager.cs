@@ -200,6 +200,7 @@ namespace SELBERO.BaseUI.Classes
                 items = new List<DataItemBase>(m_Unsaved.Keys);
                 m_Unsaved.Clear();
             }
+            m_Bo.BeginAction();
             foreach (DataItemBase item in items)
             {
                 if (writeToDevice && item.IsDeviceVariable && !Equals(item.ObjectValue, item.ObjectValueOnline))

@@ -20,8 +20,11 @@ namespace SELBERO.BaseUI.GenericControl
             set { m_VariableName = value ?? ""; }
         }
 
-        /// <summary>None and Symbol keep the designer text; the others show the language text.</summary>
-        public enumLabelUsage LabelUsage { get; set; }
+        /// <summary>
+        /// None and Symbol keep the designer text; the others (FullName unless the page sets one)
+        /// show the language text.
+        /// </summary>
+        public enumLabelUsage LabelUsage { get; set; } = enumLabelUsage.FullName;
 
         /// <summary>Background while the variable is read-only.</summary>
         public Color ReadOnlyColor { get; set; }

@@ -52,6 +52,9 @@ namespace SELBERO.DTM.BusinessObject
         private XmlDocument m_Validation = new XmlDocument();
         private int m_ValidateVarId = -1;
         private int m_LastFailVarId = -1;
+        private Dictionary<BaseTransactionInfo, int> m_Requested = new Dictionary<BaseTransactionInfo, int>();
+        private int m_Action;
+        private int m_ReportedAction = -1;
 
         #endregion
 
@@ -282,10 +285,31 @@ namespace SELBERO.DTM.BusinessObject
 
         #region device access
 
-        /// <summary>Queues a transaction on the connection; false while offline.</summary>
+        /// <summary>
+        /// Starts an action of the user: the transactions requested from now on belong to it, and
+        /// only its first failure is told to the user.
+        /// </summary>
+        internal void BeginAction()
+        {
+            m_Action++;
+        }
+
+        /// <summary>Queues a transaction of the current action on the connection; false while offline.</summary>
         internal bool RequestTransaction(BaseTransactionInfo transaction)
         {
-            return m_Online && DTMModule.CommModule.TransactionRequest(transaction, this);
+            lock (m_Requested)
+            {
+                m_Requested[transaction] = m_Action;
+            }
+            if (m_Online && DTMModule.CommModule.TransactionRequest(transaction, this))
+            {
+                return true;
+            }
+            lock (m_Requested)
+            {
+                m_Requested.Remove(transaction);
+            }
+            return false;
         }
 
         /// <summary>The reference of the open connection.</summary>
@@ -343,6 +367,7 @@ namespace SELBERO.DTM.BusinessObject
             if (newState == FDT_STATE.ONLINE)
             {
                 m_Online = true;
+                BeginAction();
                 if (m_ReadOnConnect)
                 {
                     foreach (CmdEntry entry in m_Cmds)
@@ -389,12 +414,38 @@ namespace SELBERO.DTM.BusinessObject
             }
         }
 
+        /// <summary>
+        /// A failed transaction is traced; when it has a failure message it is told to the user,
+        /// once for each action (a transaction queued outside RequestTransaction is its own action).
+        /// </summary>
         protected override void OnTransactionDone(BaseTransactionInfo transaction, bool success)
         {
-            if (!success)
+            int action;
+            lock (m_Requested)
             {
-                Tracer.Exception(TRACE_MODULE.BO_USER_GENERICSVR, new IOException("Transaction failed: " + transaction));
+                if (!m_Requested.TryGetValue(transaction, out action))
+                {
+                    action = -1;
+                }
+                m_Requested.Remove(transaction);
             }
+            if (success)
+            {
+                return;
+            }
+            Tracer.Exception(TRACE_MODULE.BO_USER_GENERICSVR, new IOException("Transaction failed: " + transaction));
+            string message = GetFailMessage(transaction);
+            if (message != null && (action < 0 || action > m_ReportedAction))
+            {
+                m_ReportedAction = Math.Max(action, m_ReportedAction);
+                DTMModule.Dialog.FdtMessageBox(GetLangStringMsg(message), MSGBOXTYPE.MSGBOX_ERROR, MSGBOXBTNGROUP.MSGBOX_OK, MSGBOXBTN.MSGBOX_OK);
+            }
+        }
+
+        /// <summary>The key of the message telling that a transaction failed; null keeps it silent.</summary>
+        protected virtual string GetFailMessage(BaseTransactionInfo transaction)
+        {
+            return null;
         }
 
         #endregion
@@ -469,13 +520,16 @@ namespace SELBERO.DTM.BusinessObject
             return valid;
         }
 
-        /// <summary>The text of a value of an item: its enumeration text, else the value itself.</summary>
+        /// <summary>
+        /// The text of a value of an item: its enumeration text ("-/-" for a value the enumeration
+        /// does not hold, such as an unknown -1), else the value itself.
+        /// </summary>
         public string GetValueText(DataItemBase item, object value)
         {
             IDictionary<int, string> texts = GetEnumTexts(item.Name);
-            if (texts != null && value is int && texts.ContainsKey((int)value))
+            if (texts != null && value is int)
             {
-                return texts[(int)value];
+                return texts.ContainsKey((int)value) ? texts[(int)value] : "-/-";
             }
             return Convert.ToString(value, CultureInfo.CurrentCulture);
         }

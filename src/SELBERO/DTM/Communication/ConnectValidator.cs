@@ -20,6 +20,9 @@ namespace SELBERO.DTM.Communication
             get { return m_Dtm; }
         }
 
+        /// <summary>True when the device did not answer the last validation.</summary>
+        public bool NoAnswer { get; protected set; }
+
         /// <summary>Reads what it needs through the open connection; false refuses the device.</summary>
         public abstract bool Validate(CWBaseComm comm);
     }

@@ -182,6 +182,7 @@ namespace SELBERO.DTM.DataItems
             {
                 return false;
             }
+            Bo.BeginAction();
             OnUIItemChanged();
             return true;
         }

@@ -137,7 +137,8 @@ namespace SELBERO.DTM.DataItems
     }
 
     /// <summary>
-    /// Button: loads a saved data set; a file of another device type is refused with a message.
+    /// Button: loads a saved data set; a file of another device type, or one that is not XML, is
+    /// refused with a message.
     /// </summary>
     public class DataItemImportData : DataItem<int>
     {
@@ -158,8 +159,17 @@ namespace SELBERO.DTM.DataItems
                 return;
             }
             XmlDocument doc = new XmlDocument();
-            doc.Load(file);
-            if (!m_Bo.ImportVariables(doc))
+            bool imported;
+            try
+            {
+                doc.Load(file);
+                imported = m_Bo.ImportVariables(doc);
+            }
+            catch (XmlException)
+            {
+                imported = false;
+            }
+            if (!imported)
             {
                 m_Bo.DTMModule.Dialog.FdtMessageBox(m_Bo.GetLangStringMsg("MsgImportWrongDeviceType"), MSGBOXTYPE.MSGBOX_ERROR,
                     MSGBOXBTNGROUP.MSGBOX_OK, MSGBOXBTN.MSGBOX_OK);

@@ -12,7 +12,6 @@ namespace SELBERO.DTM.Printing
     public class PrintVariable : PrintNode
     {
         private DATASET m_Dataset;
-        private string m_AltVarName;
 
         public PrintVariable(Tracer tracer, string varName)
             : this(tracer, varName, DATASET.CURRENT, null)
@@ -25,24 +24,19 @@ namespace SELBERO.DTM.Printing
         }
 
         /// <summary>
-        /// A variable whose value is taken from altVarName when it has none (no item, "" or "-/-").
+        /// altVarName names a related variable; it does not change the line, which always shows
+        /// the caption and value of varName.
         /// </summary>
         public PrintVariable(Tracer tracer, string varName, DATASET dataset, string altVarName)
             : base(tracer, varName)
         {
             m_Dataset = dataset;
-            m_AltVarName = altVarName;
         }
 
         internal override void Print(BaseBo bo, StringBuilder text, int depth)
         {
             DataItemBase item = bo.GetDataItem(Name);
             string value = GetText(bo, item);
-            if ((value == "" || value == "-/-") && m_AltVarName != null)
-            {
-                item = bo.GetDataItem(m_AltVarName);
-                value = GetText(bo, item);
-            }
             text.Append(' ', depth * 2).Append(bo.GetLangString(Name, Name)).Append(": ").Append(value);
             if (item != null && !string.IsNullOrEmpty(item.Unit))
             {

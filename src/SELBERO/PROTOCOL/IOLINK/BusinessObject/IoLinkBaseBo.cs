@@ -1,7 +1,9 @@
 using System.Globalization;
 using System.Xml;
+using CWGenericBase;
 using SELBERO.DTM.BusinessObject;
 using SELBERO.DTM.DeviceDescription;
+using SELBERO.PROTOCOL.IOLINK.Communication;
 using SELBERO.PROTOCOL.IOLINK.DeviceDescription;
 
 namespace SELBERO.PROTOCOL.IOLINK.BusinessObject
@@ -29,6 +31,16 @@ namespace SELBERO.PROTOCOL.IOLINK.BusinessObject
                 element.SetAttribute("vendorId", ((iolink.IoLinkVendorId1 << 8) | iolink.IoLinkVendorId2).ToString(CultureInfo.InvariantCulture));
                 element.SetAttribute("deviceId", ((iolink.IoLinkDeviceId1 << 16) | (iolink.IoLinkDeviceId2 << 8) | iolink.IoLinkDeviceId3).ToString(CultureInfo.InvariantCulture));
             }
+        }
+
+        /// <summary>
+        /// A record or process data read that failed tells MsgReadCmdFail, a write MsgWriteCmdFail;
+        /// others (cyclic reads, a teach-in with its own message) stay silent.
+        /// </summary>
+        protected override string GetFailMessage(BaseTransactionInfo transaction)
+        {
+            return transaction is IOLinkReadTransactionInfo ? "MsgReadCmdFail"
+                : transaction is IOLinkWriteTransactionInfo ? "MsgWriteCmdFail" : null;
         }
     }
 }

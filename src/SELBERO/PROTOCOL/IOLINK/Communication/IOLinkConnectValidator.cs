@@ -31,6 +31,7 @@ namespace SELBERO.PROTOCOL.IOLINK.Communication
         public override bool Validate(CWBaseComm comm)
         {
             byte[] page = comm.Channel.ReadParameter(comm.CommunicationReference, 0, 0);
+            NoAnswer = page == null;
             if (page == null || page.Length < 12)
             {
                 return false;

@@ -7,7 +7,8 @@ namespace SELBERO.PROTOCOL.IOLINK.Communication
 {
     /// <summary>
     /// Communication module of an IO-Link device DTM. On connect it validates the device with the
-    /// validator the DTM supplies; a refused device is reported to the user and stays unconnected.
+    /// validator the DTM supplies; a refused device, or one that does not answer, is reported to the
+    /// user and stays unconnected.
     /// </summary>
     public abstract class IoLinkDeviceComm : CWBaseComm
     {
@@ -25,7 +26,7 @@ namespace SELBERO.PROTOCOL.IOLINK.Communication
             XMLConverter = xmlconverter;
             if (connectvalidator != null && !connectvalidator.Validate(this))
             {
-                DTMModule.Dialog.FdtMessageBox(((BaseBo)BOModule).GetLangStringMsg("MsgConnectRefused"),
+                DTMModule.Dialog.FdtMessageBox(((BaseBo)BOModule).GetLangStringMsg(connectvalidator.NoAnswer ? "MsgReadCmdFail" : "MsgConnectRefused"),
                     MSGBOXTYPE.MSGBOX_ERROR, MSGBOXBTNGROUP.MSGBOX_OK, MSGBOXBTN.MSGBOX_OK);
                 return false;
             }

@@ -74,7 +74,6 @@ namespace SELBERO.PF.BaseUi.UI.Container
             BaseButton[] buttons = { m_ExtendedButton, m_UploadButton, m_DownloadButton };
             for (int i = 0; i < buttons.Length; i++)
             {
-                buttons[i].LabelUsage = enumLabelUsage.FullName;
                 buttons[i].SetBounds(2 + i * 66, 4, 64, 26);
                 m_TreeButtons.Controls.Add(buttons[i]);
             }

@@ -51,7 +51,7 @@ namespace SELBERO.PF.BaseUi.UI.Controls
             long span = Math.Max(1L, (long)m_MaxValue - m_MinValue);
             long part = Math.Min(span, Math.Max(0L, (long)m_Value - m_MinValue));
             int width = (int)((frame.Width - 1) * part / span);
-            if (Enabled && width > 0)
+            if (width > 0)
             {
                 using (Brush bar = new SolidBrush(m_BarColor))
                 {

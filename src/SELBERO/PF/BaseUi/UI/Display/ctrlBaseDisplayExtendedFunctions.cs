@@ -37,7 +37,6 @@ namespace SELBERO.PF.BaseUi.UI.Display
 
             m_Default = new BaseButton();
             m_Default.VariableName = CVARDEFAULT;
-            m_Default.LabelUsage = SELBERO.BaseUI.enumLabelUsage.FullName;
             m_Default.Location = new Point(15, 4);
             m_Default.Size = new Size(71, 34);
             Panel panelDefault = new Panel();
