@@ -55,9 +55,13 @@ namespace R200Prt.Tests
         public void UploadBringsWhatTheSensorHoldsIntoTheDataset()
         {
             Assert.True(m_Sensor.Write(60, 1, new byte[] { 0, 0, 0x30, 0x39 }));
+            // A negative switch offset comes in two's complement.
+            Assert.True(m_Sensor.Write(66, 0, new byte[] { 0xFF, 0xFF, 0xFF, 0xE7 }));
             GoOnline();
             Press(VAR.ButtonUpload);
-            TestFrame.WaitFor(() => m_Bo.GetDataItem<float>(VAR.VarSetPoint11).Value == 1234.5f);
+            // The offset's record is read after the set points'.
+            TestFrame.WaitFor(() => m_Bo.GetDataItem<float>(VAR.VarSetPointOffset1).Value == -2.5f);
+            Assert.Equal(1234.5f, m_Bo.GetDataItem<float>(VAR.VarSetPoint11).Value);
         }
 
         [Fact]

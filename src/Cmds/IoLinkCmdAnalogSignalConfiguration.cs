@@ -62,13 +62,14 @@ using System.Runtime.InteropServices;
             }
 
             // Bytes are packed in record order, analog mode then substituted value, with index
-            // advancing only for fields that are written. A missing object leaves a zero byte in
+            // advancing past each field that is packed. A missing object leaves a zero byte in
             // its place.
             if (iolinksubindex == 0 || iolinksubindex == 1)
             {
                 val = GetObject(CVARANALOGMODE);
                 if (val != null)
-                    cmddata[index++] = (byte)val.Int;
+                    cmddata[index] = (byte)val.Int;
+                index++;
 
             }
 

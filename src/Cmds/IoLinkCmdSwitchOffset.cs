@@ -88,9 +88,9 @@ using System.Runtime.InteropServices;
                 if (val != null)
                 {
                     // The four reply bytes are combined as high word from bytes 0 and 1 and low
-                    // word from bytes 2 and 3, then divided by the resolution factor, so 00 00 00
-                    // 19 with factor 10 reads back as 2.5.
-                    val.Value = (float)(ToolFunctions.MakeDWord(ToolFunctions.MakeWord(response[0], response[1]), ToolFunctions.MakeWord(response[2], response[3])))/(float)m_ResFactor;
+                    // word from bytes 2 and 3 into a signed value, then divided by the resolution
+                    // factor, so 00 00 00 19 with factor 10 reads back as 2.5 and FF FF FF E7 as -2.5.
+                    val.Value = (float)(int)(ToolFunctions.MakeDWord(ToolFunctions.MakeWord(response[0], response[1]), ToolFunctions.MakeWord(response[2], response[3])))/(float)m_ResFactor;
                 }
                 success = true;
             }

@@ -40,7 +40,7 @@ namespace SELBERO.PF.R200Prt.Dtm
 
         public const byte CCMD_ANALOGTEACHSP2 = 0xAC;
 
-        public const byte CCMD_RETOREFACTORYSETTINGS = 0x81;
+        public const byte CCMD_RETOREFACTORYSETTINGS = 0x82;
 
         public const byte CCMD_BACKTOBOX = 0x83;
 

@@ -136,43 +136,48 @@ namespace SELBERO.PF.R200Prt.Dtm
 				m_Timer.Change(Timeout.Infinite, Timeout.Infinite);
 
 				// the current thread is a thread from the thread pool.
-				switch (m_State)
+				// The lock is held while the state is read and reset and the transactions are queued,
+				// so a request made meanwhile waits and then stands.
+				lock (this)
 				{
-					// Runs on a thread-pool thread; state is set to Idle before the transactions
-					// so a new request made meanwhile is not lost.
-					case enumState.ObjectTeachIn:
-                        // do the teachin
-						SetState(enumState.Idle);
-						//Do job
-						m_Comm.TransactionRequest((BaseTransactionInfo)m_CmdTeachMode.GetWriteTransaction(m_Comm.CommunicationReference), m_Bo);		
-						//update HMI
-						m_Comm.TransactionRequest((BaseTransactionInfo)m_CmdObjectIdentification.GetReadTransaction(m_Comm.CommunicationReference, CWBaseDefinitions.TRANSACTION_TYPE.NOTIFY), m_Bo);		
-						// Each value is read twice: NOTIFY refreshes the user interface,
-						// OPERATIONAL refreshes the device-side copy.
-						m_Comm.TransactionRequest((BaseTransactionInfo)m_CmdObjectIdentificationMode.GetReadTransaction(m_Comm.CommunicationReference, CWBaseDefinitions.TRANSACTION_TYPE.NOTIFY), m_Bo);		
-						//update local display
-						m_Comm.TransactionRequest((BaseTransactionInfo)m_CmdObjectIdentification.GetReadTransaction(m_Comm.CommunicationReference, CWBaseDefinitions.TRANSACTION_TYPE.OPERATIONAL), m_Bo);		
-						m_Comm.TransactionRequest((BaseTransactionInfo)m_CmdObjectIdentificationMode.GetReadTransaction(m_Comm.CommunicationReference, CWBaseDefinitions.TRANSACTION_TYPE.OPERATIONAL), m_Bo);		
-						break;
-					case enumState.BlankTeachIn:
-						// Same order as object teach-in: write teach mode, then reread both
-						// blanking fields and their modes for each target.
-						SetState(enumState.Idle);
-						//Do job
-						m_Comm.TransactionRequest((BaseTransactionInfo)m_CmdTeachMode.GetWriteTransaction(m_Comm.CommunicationReference), m_Bo);		
-						//update HMI
-						m_Comm.TransactionRequest((BaseTransactionInfo)m_CmdBlankingField1.GetReadTransaction(m_Comm.CommunicationReference, CWBaseDefinitions.TRANSACTION_TYPE.NOTIFY), m_Bo);		//0x0003
-						m_Comm.TransactionRequest((BaseTransactionInfo)m_CmdBlankingField2.GetReadTransaction(m_Comm.CommunicationReference, CWBaseDefinitions.TRANSACTION_TYPE.NOTIFY), m_Bo);		//0x0004
-						m_Comm.TransactionRequest((BaseTransactionInfo)m_CmdBlankingField1Mode.GetReadTransaction(m_Comm.CommunicationReference, CWBaseDefinitions.TRANSACTION_TYPE.NOTIFY), m_Bo);		//0x0008
-						m_Comm.TransactionRequest((BaseTransactionInfo)m_CmdBlankingField2Mode.GetReadTransaction(m_Comm.CommunicationReference, CWBaseDefinitions.TRANSACTION_TYPE.NOTIFY), m_Bo);		//0x0009
-						//update local display
-						m_Comm.TransactionRequest((BaseTransactionInfo)m_CmdBlankingField1.GetReadTransaction(m_Comm.CommunicationReference, CWBaseDefinitions.TRANSACTION_TYPE.OPERATIONAL), m_Bo);		//0x0003
-						m_Comm.TransactionRequest((BaseTransactionInfo)m_CmdBlankingField2.GetReadTransaction(m_Comm.CommunicationReference, CWBaseDefinitions.TRANSACTION_TYPE.OPERATIONAL), m_Bo);		//0x0004
-						m_Comm.TransactionRequest((BaseTransactionInfo)m_CmdBlankingField1Mode.GetReadTransaction(m_Comm.CommunicationReference, CWBaseDefinitions.TRANSACTION_TYPE.OPERATIONAL), m_Bo);		//0x0008
-						m_Comm.TransactionRequest((BaseTransactionInfo)m_CmdBlankingField2Mode.GetReadTransaction(m_Comm.CommunicationReference, CWBaseDefinitions.TRANSACTION_TYPE.OPERATIONAL), m_Bo);		//0x0009						
-						break;
-					default:
-						break;
+					switch (m_State)
+					{
+						// Runs on a thread-pool thread; state is set to Idle before the transactions,
+						// under the lock, so a new request made meanwhile is not lost.
+						case enumState.ObjectTeachIn:
+	                        // do the teachin
+							SetState(enumState.Idle);
+							//Do job
+							m_Comm.TransactionRequest((BaseTransactionInfo)m_CmdTeachMode.GetWriteTransaction(m_Comm.CommunicationReference), m_Bo);		
+							//update HMI
+							m_Comm.TransactionRequest((BaseTransactionInfo)m_CmdObjectIdentification.GetReadTransaction(m_Comm.CommunicationReference, CWBaseDefinitions.TRANSACTION_TYPE.NOTIFY), m_Bo);		
+							// Each value is read twice: NOTIFY refreshes the user interface,
+							// OPERATIONAL refreshes the device-side copy.
+							m_Comm.TransactionRequest((BaseTransactionInfo)m_CmdObjectIdentificationMode.GetReadTransaction(m_Comm.CommunicationReference, CWBaseDefinitions.TRANSACTION_TYPE.NOTIFY), m_Bo);		
+							//update local display
+							m_Comm.TransactionRequest((BaseTransactionInfo)m_CmdObjectIdentification.GetReadTransaction(m_Comm.CommunicationReference, CWBaseDefinitions.TRANSACTION_TYPE.OPERATIONAL), m_Bo);		
+							m_Comm.TransactionRequest((BaseTransactionInfo)m_CmdObjectIdentificationMode.GetReadTransaction(m_Comm.CommunicationReference, CWBaseDefinitions.TRANSACTION_TYPE.OPERATIONAL), m_Bo);		
+							break;
+						case enumState.BlankTeachIn:
+							// Same order as object teach-in: write teach mode, then reread both
+							// blanking fields and their modes for each target.
+							SetState(enumState.Idle);
+							//Do job
+							m_Comm.TransactionRequest((BaseTransactionInfo)m_CmdTeachMode.GetWriteTransaction(m_Comm.CommunicationReference), m_Bo);		
+							//update HMI
+							m_Comm.TransactionRequest((BaseTransactionInfo)m_CmdBlankingField1.GetReadTransaction(m_Comm.CommunicationReference, CWBaseDefinitions.TRANSACTION_TYPE.NOTIFY), m_Bo);		//0x0003
+							m_Comm.TransactionRequest((BaseTransactionInfo)m_CmdBlankingField2.GetReadTransaction(m_Comm.CommunicationReference, CWBaseDefinitions.TRANSACTION_TYPE.NOTIFY), m_Bo);		//0x0004
+							m_Comm.TransactionRequest((BaseTransactionInfo)m_CmdBlankingField1Mode.GetReadTransaction(m_Comm.CommunicationReference, CWBaseDefinitions.TRANSACTION_TYPE.NOTIFY), m_Bo);		//0x0008
+							m_Comm.TransactionRequest((BaseTransactionInfo)m_CmdBlankingField2Mode.GetReadTransaction(m_Comm.CommunicationReference, CWBaseDefinitions.TRANSACTION_TYPE.NOTIFY), m_Bo);		//0x0009
+							//update local display
+							m_Comm.TransactionRequest((BaseTransactionInfo)m_CmdBlankingField1.GetReadTransaction(m_Comm.CommunicationReference, CWBaseDefinitions.TRANSACTION_TYPE.OPERATIONAL), m_Bo);		//0x0003
+							m_Comm.TransactionRequest((BaseTransactionInfo)m_CmdBlankingField2.GetReadTransaction(m_Comm.CommunicationReference, CWBaseDefinitions.TRANSACTION_TYPE.OPERATIONAL), m_Bo);		//0x0004
+							m_Comm.TransactionRequest((BaseTransactionInfo)m_CmdBlankingField1Mode.GetReadTransaction(m_Comm.CommunicationReference, CWBaseDefinitions.TRANSACTION_TYPE.OPERATIONAL), m_Bo);		//0x0008
+							m_Comm.TransactionRequest((BaseTransactionInfo)m_CmdBlankingField2Mode.GetReadTransaction(m_Comm.CommunicationReference, CWBaseDefinitions.TRANSACTION_TYPE.OPERATIONAL), m_Bo);		//0x0009						
+							break;
+						default:
+							break;
+					}
 				}
 			}
 			catch (Exception x)
@@ -261,7 +266,8 @@ namespace SELBERO.PF.R200Prt.Dtm
 		internal void SetState(enumState newstate)
 		{
 			bool bChanged = false;
-			// The lock guards m_State against the timer thread; bChanged is set but never read.
+			// The lock guards m_State against the timer thread; a changed request for a teach-in
+			// arms the timer, which sends it.
 			lock (this)
 			{
 				if (m_State != newstate)
@@ -270,6 +276,8 @@ namespace SELBERO.PF.R200Prt.Dtm
 					bChanged = true;
 				}
 			}
+			if (bChanged && (newstate == enumState.ObjectTeachIn || newstate == enumState.BlankTeachIn))
+				m_Timer.Change(0, Timeout.Infinite);
 		}
 	}
 }

@@ -279,7 +279,7 @@ namespace Stubs.Sensor
                     }
                     Put(m_Records[98], 0, -Raw(CurrentDistance()));
                     return true;
-                case 0x81:
+                case 0x82:
                     RestoreFactorySettings();
                     return true;
                 case 0x83:

@@ -27,8 +27,7 @@ namespace SELBERO.DTM.DataItems
 			{
 				// The write of this command byte is sent only after the operator answers Yes; any
 				// other answer leaves the device untouched.
-				const byte RESTORE_FACTORY_SETTINGS = 129;
-				byte[] bData = { RESTORE_FACTORY_SETTINGS };
+				byte[] bData = { SELBERO.PF.R200Prt.Dtm.DtmConsts.CCMD_RETOREFACTORYSETTINGS };
 				((SELBERO.PF.R200Prt.Dtm.DtmComm)m_Bo.DTMModule.CommModule).TransactionRequest(IOLinkWriteTransactionInfo.MakeWriteTransaction(
 					m_Bo.DTMModule.CommModule.CommunicationReference, 0x02, 0, bData), m_Bo);
 			}
