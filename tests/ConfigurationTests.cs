@@ -53,6 +53,12 @@ namespace R200Prt.Tests
             {
                 tree.SelectedNode = node;
                 Assert.Single(pages.Controls);
+                // A state marker that writes on a click names its variable and the write variable.
+                foreach (ctrlDeviceValueState marker in FindAll<ctrlDeviceValueState>(pages.Controls[0]).Where(m => m.AutoWrite))
+                {
+                    Assert.False(string.IsNullOrEmpty(marker.VariableName), marker.Name);
+                    Assert.Equal(VAR.VarWriteValue.ToString(), marker.WriteVariableName);
+                }
                 if (node.Name == VAR.MenuSensorProcessData.ToString())
                 {
                     Assert.IsType(processDataPage, pages.Controls[0]);

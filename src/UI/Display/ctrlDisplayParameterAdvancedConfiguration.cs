@@ -177,6 +177,7 @@ namespace SELBERO.PF.R200Prt.UI.Display
             // The checkbox writes the local-control flag directly; its yellow and grey backgrounds
             // mark the checked and unchecked states.
             this.chkLocalControl.VariableName = VAR.VarLocalControl.ToString();
+            this.ctrlVSLocalControl.VariableName = VAR.VarLocalControl.ToString();
             // These colours replace the Color.Empty values the designer gives the checkbox; they
             // take effect only because this runs after InitializeComponent, so moving them above
             // that call would lose them.
