@@ -323,7 +323,7 @@ namespace SELBERO.PF.R200Prt.UI.Controls
                     }
                     else if (item.VariableName == m_MeasurementOffsetVariable)
                     {
-                        m_MeasurementOffset = Convert.ToInt32(item.Value);
+                        m_MeasurementOffset = Convert.ToSingle(item.Value);
                         invalidate = true;
                     }
                     // Repaints only when one of this control's variables changed.
@@ -587,7 +587,7 @@ namespace SELBERO.PF.R200Prt.UI.Controls
                 {
                     float curSize = m_Font.Size;
                     m_Font.Dispose();
-                    m_Font = new Font(this.Font.FontFamily, curSize - 0.25f, FontStyle.Bold);
+                    m_Font = new Font("Arial", curSize - 0.25f, FontStyle.Bold);
                     size = gr.MeasureString("0", m_Font);
                     loop++;
                 }

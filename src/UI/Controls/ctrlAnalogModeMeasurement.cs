@@ -397,7 +397,8 @@ namespace SELBERO.PF.R200Prt.UI.Controls
             brush.Dispose(); brush = null;
 
             // clip drawing to background
-            gr.Clip = new Region(clsExtendedGraphics.GetRoundedRect(new RectangleF((Single)rect.X, (Single)yoffset, (Single)rect.Width, (Single)rect.Height), CRADIUS));
+            Region clipregion = new Region(clsExtendedGraphics.GetRoundedRect(new RectangleF((Single)rect.X, (Single)yoffset, (Single)rect.Width, (Single)rect.Height), CRADIUS));
+            gr.Clip = clipregion;
 
             if (sm != null)
             {
@@ -456,6 +457,12 @@ namespace SELBERO.PF.R200Prt.UI.Controls
                 disabledpen.Dispose(); disabledpen = null;
                 pen.Dispose(); pen = null;
             }
+            else
+            {
+                gr.Clip = savedregion;
+            }
+            clipregion.Dispose();
+            savedregion.Dispose();
 
 
             // The border is drawn after the fill and bars so it covers their edges.
@@ -550,10 +557,8 @@ namespace SELBERO.PF.R200Prt.UI.Controls
                         }
                         else if (item.VariableName == m_DistanceVariable)
                         {
-                            // Convert.ToInt32 rounds a fractional value to the nearest integer,
-                            // half to even, before it is stored. The same applies to the
-                            // measurement offset below.
-                            m_Distance = Convert.ToInt32(item.Value);
+                            // The fractional value is kept, as for the measurement offset below.
+                            m_Distance = Convert.ToSingle(item.Value);
                             repaint = true;
                         }
                         else if (item.VariableName == m_SwitchModeVariable)
@@ -583,7 +588,7 @@ namespace SELBERO.PF.R200Prt.UI.Controls
                         }
                         else if (item.VariableName == m_MeasurementOffsetVariable)
                         {
-                            m_MeasurementOffset = Convert.ToInt32(item.Value);
+                            m_MeasurementOffset = Convert.ToSingle(item.Value);
                             repaint = true;
                         }
                         else if (item.VariableName == VAR.VarResolutionFactor.ToString())

@@ -83,8 +83,8 @@ namespace SELBERO.PF.R200Prt.UI.Controls
             // 
             // ctrlDelayMode
             // 
-            this.Controls.Add(this.picData1);
             this.Controls.Add(this.picData0);
+            this.Controls.Add(this.picData1);
             this.Name = "ctrlDelayMode";
             this.Size = new System.Drawing.Size(204, 134);
             ((System.ComponentModel.ISupportInitialize)(this.picData1)).EndInit();
@@ -149,8 +149,8 @@ namespace SELBERO.PF.R200Prt.UI.Controls
             {
                 this.m_Value = value;
                 // Only exactly 1 shows picData1; 0 and every other value show picData0. Until
-                // Value is first set, picData1 is in front because it was added first, even though
-                // Value reads 0.
+                // Value is first set, picData0 is in front because it was added first, as Value
+                // reads 0.
                 if (this.m_Value == 1)
                 {
                     picData1.BringToFront();

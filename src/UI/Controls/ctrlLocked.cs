@@ -111,14 +111,14 @@ namespace SELBERO.PF.R200Prt.UI.Controls
 			{
 				m_Value = value;
 				// Both pictures share one location and size, so only the one brought to front is
-				// seen; zero shows picData1, any other value shows picData0.
+				// seen; zero shows picData0, as at the start, any other value shows picData1.
 				if (m_Value == 0)
 				{
-					picData1.BringToFront();
+					picData0.BringToFront();
 				}
 				else
 				{
-					picData0.BringToFront();
+					picData1.BringToFront();
 				}
 			}
 		}

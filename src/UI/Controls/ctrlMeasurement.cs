@@ -341,7 +341,7 @@ namespace SELBERO.PF.R200Prt.UI.Controls
                     else if (item.VariableName == this.m_MeasurementOffsetVariable)
                     {
                         // The offset is taken as a whole number before it is stored.
-                        m_MeasurementOffset = Convert.ToInt32(item.Value);
+                        m_MeasurementOffset = Convert.ToSingle(item.Value);
                         repaint = true;
                     }
 
@@ -632,9 +632,9 @@ namespace SELBERO.PF.R200Prt.UI.Controls
         protected override void OnConnectionStatusChange(bool connected)
         {
             base.OnConnectionStatusChange(connected);
-            // This only stores the flag. The overlay appears or vanishes at the next repaint, such
-            // as after the next data update.
+            // A repaint is requested so the overlay appears or vanishes at once.
             m_Online = connected;
+            Invalidate();
         }
     }
 }

@@ -408,14 +408,11 @@ namespace SELBERO.PF.R200Prt.UI.Controls
                                         byte readValue = 0;
                                         for (int k = 0; k < m_BitScaleRange; k++)
                                         {
-                                            if (k % 8 == 0)
+                                            if (k == 0 || (m_BitNumberRange + k) % 8 == 0)
                                             {
                                                 // The scale field starts right after the measurement
-                                                // field, so its byte offset includes
-                                                // m_BitNumberRange. The bit index inside the byte
-                                                // still uses k alone, which lines up with the byte
-                                                // boundary only when m_BitNumberRange is a multiple
-                                                // of 8.
+                                                // field, so its byte offset and the bit index inside
+                                                // the byte both count from m_BitNumberRange + k.
                                                 int offset1 = (m_BitNumberRange + k) / 8;
                                                 if (m_Value.Length > offset1)
                                                 {
@@ -426,14 +423,13 @@ namespace SELBERO.PF.R200Prt.UI.Controls
                                                     readValue = 0;
                                                 }
                                             }
-                                            dataValue2 = (uint)((dataValue2 << 1) + readValue.GetBit((byte)(7 - k % 8)));
+                                            dataValue2 = (uint)((dataValue2 << 1) + readValue.GetBit((byte)(7 - (m_BitNumberRange + k) % 8)));
                                         }
 
                                         int showValue = (int)dataValue2;
                                         // The scale field is shown as a signed byte: a raw value
-                                        // of 200 shows as -56. The test is > 128, not >= 128, so a
-                                        // raw 128 shows as +128 rather than -128.
-                                        if (showValue > 128)
+                                        // of 200 shows as -56 and a raw 128 as -128.
+                                        if (showValue >= 128)
                                             showValue -= 256;
                                         string displayValue = showValue.ToString();
 
@@ -533,6 +529,7 @@ namespace SELBERO.PF.R200Prt.UI.Controls
                         }
                     }
                 }
+                fmt.Dispose();
             }
         }
         protected override void OnMouseDown(MouseEventArgs e)
@@ -612,7 +609,7 @@ namespace SELBERO.PF.R200Prt.UI.Controls
                             // so the pending ignores are dropped.
                             if (m_IgnoreCount > 0)
                                 m_IgnoreCount--;
-                            if (0 == m_IgnoreCount)
+                            else
                             {
                                 InternalSetValue(ToolFunctions.ConvertStringToByteArray(item.Value.ToString()));
                             }

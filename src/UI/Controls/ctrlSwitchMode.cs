@@ -682,7 +682,7 @@ namespace SELBERO.PF.R200Prt.UI.Controls
                 {
                     float size=m_Font.Size;
                     m_Font.Dispose();
-                    m_Font = new Font(this.Font.FontFamily, size - 0.25f, FontStyle.Bold);
+                    m_Font = new Font("Arial", size - 0.25f, FontStyle.Bold);
                     szf = gr.MeasureString("0", m_Font);
                     count++;
                 }

@@ -486,9 +486,10 @@ namespace SELBERO.PF.R200Prt.UI.Controls
 
             // The bars are clipped to the rounded box so their square ends do not cover the
             // rounded corners.
-            gr.Clip = new Region(clsExtendedGraphics.GetRoundedRect(
+            Region roundclip = new Region(clsExtendedGraphics.GetRoundedRect(
                 new RectangleF(measurearea.X, posy, measurearea.Width, measurearea.Height), 
                 CRADIUS));
+            gr.Clip = roundclip;
 
             if (switchmode!=null)
             {
@@ -670,6 +671,12 @@ namespace SELBERO.PF.R200Prt.UI.Controls
                 pen.Dispose();
                 pen = null;
             }
+            else
+            {
+                gr.Clip = clip;
+            }
+            roundclip.Dispose();
+            clip.Dispose();
 
             #region Draw Border
             pen = new Pen(m_BorderColor, m_BorderWidth);
@@ -778,9 +785,8 @@ namespace SELBERO.PF.R200Prt.UI.Controls
                     }
                     else if (item.VariableName == m_DistanceVariable)
                     {
-                        // The distance is converted through Int32, so it is held as a whole number
-                        // even though the field is a float.
-                        m_Distance = Convert.ToInt32(item.Value);
+                        // The distance keeps its fraction, as the float field holds it.
+                        m_Distance = Convert.ToSingle(item.Value);
                         repaint = true;
                     }
                     else if (item.VariableName == m_SwitchModeVariable)
@@ -805,7 +811,7 @@ namespace SELBERO.PF.R200Prt.UI.Controls
                     }
                     else if (item.VariableName == m_MeasurementOffsetVariable)
                     {
-                        m_MeasurementOffset = Convert.ToInt32(item.Value);
+                        m_MeasurementOffset = Convert.ToSingle(item.Value);
                         repaint = true;
                     }
                     else if (item.VariableName == VAR.VarResolutionFactor.ToString())
