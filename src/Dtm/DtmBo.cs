@@ -184,7 +184,7 @@ namespace SELBERO.PF.R200Prt.Dtm
 				this.m_RangeMin = desc.RangeMin;
 				this.m_OutputType = desc.OutputType;
 
-				UIStandardFunction controlFunc = new UIStandardFunction(100, "PFR200PrtDtm.ConfigurationControl", enumUIStandardType.MenuControlUserInterface);
+				UIStandardFunction controlFunc = new UIStandardFunction(DtmVersionConsts.CFUNCID_CONFIGURATION, "PFR200PrtDtm.ConfigurationControl", enumUIStandardType.MenuControlUserInterface);
 				controlFunc.PrintVariable = VAR.ControlParameter;
 				AddFunction(controlFunc);
 				AddDataItem(new DataItem<string>(VAR.ControlParameter, "", false));
