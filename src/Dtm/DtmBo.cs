@@ -292,8 +292,8 @@ namespace SELBERO.PF.R200Prt.Dtm
 				if (desc.OutputType == enumOutputKind.Analog) {
 					AddDataItem(new DataItem<string>(VAR.MenuParameterAnalogOutput, "", false));
 
-						AddDataItem(new DataItemTeachInByCmd(VAR.ButtonTeachSetPointAnalog1, VAR.VarSetPointAnalog1, this, 171));
-						AddDataItem(new DataItemTeachInByCmd(VAR.ButtonTeachSetPointAnalog2, VAR.VarSetPointAnalog2, this, 172));
+						AddDataItem(new DataItemTeachInByCmd(VAR.ButtonTeachSetPointAnalog1, VAR.VarSetPointAnalog1, this, DtmConsts.CCMD_ANALOGTEACHSP1));
+						AddDataItem(new DataItemTeachInByCmd(VAR.ButtonTeachSetPointAnalog2, VAR.VarSetPointAnalog2, this, DtmConsts.CCMD_ANALOGTEACHSP2));
 						AddDataItem(new DataItemAnalogMode(VAR.VarAnalogMode, this) { IsDeviceVariable = true });
 
 						// Set points start at the low end of the range, so a fresh dataset never
@@ -316,8 +316,8 @@ namespace SELBERO.PF.R200Prt.Dtm
 
 					// Both switching signals share the teach command numbers and differ only in
 					// the channel argument.
-					AddDataItem(new DataItemTeachInByCmd(VAR.ButtonTeachSetPoint11, VAR.VarSetPoint11, this, 65, enumSCCChannel.SCC1));
-					AddDataItem(new DataItemTeachInByCmd(VAR.ButtonTeachSetPoint21, VAR.VarSetPoint21, this, 66, enumSCCChannel.SCC1));
+					AddDataItem(new DataItemTeachInByCmd(VAR.ButtonTeachSetPoint11, VAR.VarSetPoint11, this, DtmConsts.CCMD_TEACHSP1, enumSCCChannel.SCC1));
+					AddDataItem(new DataItemTeachInByCmd(VAR.ButtonTeachSetPoint21, VAR.VarSetPoint21, this, DtmConsts.CCMD_TEACHSP2, enumSCCChannel.SCC1));
 					AddDataItem(new DataItemSwitchMode(VAR.VarSwitchMode1, this, desc) { IsDeviceVariable = true });
 
 					AddDataItem(new DataItem<float>(VAR.VarSetPoint11, desc.RangeMin, true)
@@ -339,8 +339,8 @@ namespace SELBERO.PF.R200Prt.Dtm
 
 				AddDataItem(new DataItem<string>(VAR.MenuParameterSwitchingSignal2, "", false));
 
-					AddDataItem(new DataItemTeachInByCmd(VAR.ButtonTeachSetPoint12, VAR.VarSetPoint12, this, 65, enumSCCChannel.SCC2));
-					AddDataItem(new DataItemTeachInByCmd(VAR.ButtonTeachSetPoint22, VAR.VarSetPoint22, this, 66, enumSCCChannel.SCC2));
+					AddDataItem(new DataItemTeachInByCmd(VAR.ButtonTeachSetPoint12, VAR.VarSetPoint12, this, DtmConsts.CCMD_TEACHSP1, enumSCCChannel.SCC2));
+					AddDataItem(new DataItemTeachInByCmd(VAR.ButtonTeachSetPoint22, VAR.VarSetPoint22, this, DtmConsts.CCMD_TEACHSP2, enumSCCChannel.SCC2));
 					AddDataItem(new DataItemSwitchMode(VAR.VarSwitchMode2, this, desc) { IsDeviceVariable = true });
 
 					AddDataItem(new DataItem<float>(VAR.VarSetPoint12, desc.RangeMin, true)
@@ -408,7 +408,7 @@ namespace SELBERO.PF.R200Prt.Dtm
 						IsDeviceVariable = true,
 						Unit = "mm"
 					});
-					AddDataItem(new DataItemTeachInByCmd(VAR.ButtonTeachMeasurementOffset, VAR.VarMeasurementOffset, this, 170));
+					AddDataItem(new DataItemTeachInByCmd(VAR.ButtonTeachMeasurementOffset, VAR.VarMeasurementOffset, this, DtmConsts.CCMD_TEACHMEASUREMENTOFFSET));
 					
 					// The two averaging items are both created, but only one is visible, chosen by
 					// whether the device type is "OMT"; the matching command below uses the same
