@@ -625,17 +625,17 @@ namespace SELBERO.PF.R200Prt.Dtm
                 IoLinkBaseCmd bulkCmd = null;
                 bulkCmd = new IoLinkCmdBulkData(
 							this,
-							(ushort)237,
+							DtmConsts.CINDEX_PROCESSDATA,
 							desc.ResolutionFactor,
-							(ushort)142,
-							(ushort)141,
-							(ushort)137,
-							(ushort)138,
-							(ushort)139,
-							(ushort)140,     			
+							(int)VAR.VarDistance,
+							(int)VAR.VarDistanceText,
+							(int)VAR.VarSignalQuality,
+							(int)VAR.VarSignalQualitySmall,
+							(int)VAR.VarSSC1,
+							(int)VAR.VarSSC2,     			
 							-1,
 							-1,
-							(ushort)147);
+							(int)VAR.VarTrendData);
 								 
 			    AddCmd(bulkCmd);
 
@@ -648,7 +648,7 @@ namespace SELBERO.PF.R200Prt.Dtm
 								
                 // Input and output process data each get their own command and reader; the
                 // variable is reused for the output command.
-                IoLinkCmdProcessData cmd = new IoLinkCmdProcessData(this, enumIOLinkDirection.Input, (ushort)133);
+                IoLinkCmdProcessData cmd = new IoLinkCmdProcessData(this, enumIOLinkDirection.Input, (int)VAR.VarProcessDataInput);
                 AddCmd(cmd);
 			  	AddCyclicDataReader(
 				  	new CyclicCmdReader(
@@ -656,7 +656,7 @@ namespace SELBERO.PF.R200Prt.Dtm
 				  		cmd,
 				  		100));
 								
-				cmd = new IoLinkCmdProcessData(this, enumIOLinkDirection.Output, (ushort)134);
+				cmd = new IoLinkCmdProcessData(this, enumIOLinkDirection.Output, (int)VAR.VarProcessDataOutput);
 				AddCmd(cmd);
 			  	AddCyclicDataReader(
 				  	new CyclicCmdReader(
@@ -664,65 +664,65 @@ namespace SELBERO.PF.R200Prt.Dtm
 				  		cmd,
 				  		100));
 								
-				AddCmd(new IoLinkCmdString(this, 18, 36), false, false, true);	
-				AddCmd(new IoLinkCmdString(this, 16, 32), false, false, true);
-				AddCmd(new IoLinkCmdString(this, 20, 33), false, false, true);
-				AddCmd(new IoLinkCmdString(this, 19, 34), false, false, true);
-				AddCmd(new IoLinkCmdString(this, 21, 35), false, false, true);
+				AddCmd(new IoLinkCmdString(this, DtmConsts.CINDEX_PRODUCTNAME, (int)VAR.VarDeviceProductName), false, false, true);	
+				AddCmd(new IoLinkCmdString(this, DtmConsts.CINDEX_VENDOR, (int)VAR.VarDeviceManufacturer), false, false, true);
+				AddCmd(new IoLinkCmdString(this, DtmConsts.CINDEX_PRODUCTTEXT, (int)VAR.VarDeviceFamily), false, false, true);
+				AddCmd(new IoLinkCmdString(this, DtmConsts.CINDEX_PRODUCTID, (int)VAR.VarDevicePartNumber), false, false, true);
+				AddCmd(new IoLinkCmdString(this, DtmConsts.CINDEX_SERIALNUMBER, (int)VAR.VarDeviceSerial), false, false, true);
 				
 				// Extra analog signal commands are registered only for analog output, matching the
 				// analog data items added earlier.
 				if (desc.OutputType == enumOutputKind.Analog) {
-					AddCmd(new IoLinkCmdSwitchingSignalParameter(this, 72, desc.ResolutionFactor, 71, 72), true, true, true);
-					AddCmd(new IoLinkCmdAnalogSignalConfiguration(this, 73, 70, 74), true, true, true);
+					AddCmd(new IoLinkCmdSwitchingSignalParameter(this, DtmConsts.CINDEX_ANALOGPARAMETER, desc.ResolutionFactor, (int)VAR.VarSetPointAnalog1, (int)VAR.VarSetPointAnalog2), true, true, true);
+					AddCmd(new IoLinkCmdAnalogSignalConfiguration(this, DtmConsts.CINDEX_ANALOGCONFIGURATION, (int)VAR.VarAnalogMode, (int)VAR.VarSubstitutedValues), true, true, true);
 				}
-				AddCmd(new IoLinkCmdSwitchingSignalParameter(this, 60, desc.ResolutionFactor, 51, 52), true, true, true);
-				AddCmd(new IoLinkCmdSwitchingSignalParameter(this, 62, desc.ResolutionFactor, 61, 62), true, true, true);
-				AddCmd(new IoLinkCmdSwitchingSignalConfiguration(this, 61, 53, 50, 79), true, true, true);
-				AddCmd(new IoLinkCmdSwitchingSignalConfiguration(this, 63, 63, 60, 83), true, true, true);
-				AddCmd(new IoLinkCmdSwitchOffset(this, 66, desc.ResolutionFactor, 54), true, true, true);
-				AddCmd(new IoLinkCmdSwitchOffset(this, 67, desc.ResolutionFactor, 64), true, true, true);
-				AddCmd(new IoLinkCmdSwitchingSignalConfigurationExtended(this, 64, 82, 81, 80), true, true, true);
-				AddCmd(new IoLinkCmdSwitchingSignalConfigurationExtended(this, 65, 86, 85, 84), true, true, true);
+				AddCmd(new IoLinkCmdSwitchingSignalParameter(this, DtmConsts.CINDEX_SWITCHPARAMETER1, desc.ResolutionFactor, (int)VAR.VarSetPoint11, (int)VAR.VarSetPoint21), true, true, true);
+				AddCmd(new IoLinkCmdSwitchingSignalParameter(this, DtmConsts.CINDEX_SWITCHPARAMETER2, desc.ResolutionFactor, (int)VAR.VarSetPoint12, (int)VAR.VarSetPoint22), true, true, true);
+				AddCmd(new IoLinkCmdSwitchingSignalConfiguration(this, DtmConsts.CINDEX_SWITCHCONFIGURATION1, (int)VAR.VarPolarity1, (int)VAR.VarSwitchMode1, (int)VAR.VarHysteresis1), true, true, true);
+				AddCmd(new IoLinkCmdSwitchingSignalConfiguration(this, DtmConsts.CINDEX_SWITCHCONFIGURATION2, (int)VAR.VarPolarity2, (int)VAR.VarSwitchMode2, (int)VAR.VarHysteresis2), true, true, true);
+				AddCmd(new IoLinkCmdSwitchOffset(this, DtmConsts.CINDEX_SWITCHOFFSET1, desc.ResolutionFactor, (int)VAR.VarSetPointOffset1), true, true, true);
+				AddCmd(new IoLinkCmdSwitchOffset(this, DtmConsts.CINDEX_SWITCHOFFSET2, desc.ResolutionFactor, (int)VAR.VarSetPointOffset2), true, true, true);
+				AddCmd(new IoLinkCmdSwitchingSignalConfigurationExtended(this, DtmConsts.CINDEX_SWITCHCONFIGURATIONEXTENDED1, (int)VAR.VarOffDelayTime1, (int)VAR.VarOnDelayTime1, (int)VAR.VarDelayMode1), true, true, true);
+				AddCmd(new IoLinkCmdSwitchingSignalConfigurationExtended(this, DtmConsts.CINDEX_SWITCHCONFIGURATIONEXTENDED2, (int)VAR.VarOffDelayTime2, (int)VAR.VarOnDelayTime2, (int)VAR.VarDelayMode2), true, true, true);
 
 				// The byte command reads into a different target depending on device type,
 				// following the two averaging items.
 				if (desc.DeviceType == "OMT") {
-					AddCmd(new IoLinkCmdByte(this, 97, 88), true, true, true);
+					AddCmd(new IoLinkCmdByte(this, DtmConsts.CINDEX_FILTERCONFIGURATION, (int)VAR.VarSignalFilterAveraging), true, true, true);
 				} else {
-					AddCmd(new IoLinkCmdByte(this, 97, 89), true, true, true);
+					AddCmd(new IoLinkCmdByte(this, DtmConsts.CINDEX_FILTERCONFIGURATION, (int)VAR.VarSignalFilterAveragingOQT), true, true, true);
 				}
-				AddCmd(new IoLinkCmdMeasurementOffset(this, 98, desc.ResolutionFactor, 91), true, true, true);
+				AddCmd(new IoLinkCmdMeasurementOffset(this, DtmConsts.CINDEX_MEASURMENTOFFSET, desc.ResolutionFactor, (int)VAR.VarMeasurementOffset), true, true, true);
                 
-				AddCmd(new IoLinkCmdBitEnumerated1Byte(this, 104, 104, 105), true, true, true);
-				AddCmd(new IoLinkCmdByte(this, 99, 94), true, true, true);
+				AddCmd(new IoLinkCmdBitEnumerated1Byte(this, DtmConsts.CINDEX_PROCESSDATACONFIGURATION, (int)VAR.VarEmitterControl, (int)VAR.VarEvaluationHoldControl), true, true, true);
+				AddCmd(new IoLinkCmdByte(this, DtmConsts.CINDEX_SMARTHOLD, (int)VAR.VarSmartHold), true, true, true);
                 
 				// Analog devices use one byte command here; other devices use three, plus a fourth
 				// only for a Pin5 input.
 				if (desc.OutputType == enumOutputKind.Analog) {
-					AddCmd(new IoLinkCmdByte(this, 113, 73), true, true, true);
+					AddCmd(new IoLinkCmdByte(this, DtmConsts.CINDEX_IOTYPEIQ, (int)VAR.VarAnalogOutputType), true, true, true);
 				} else {
-					AddCmd(new IoLinkCmdByte(this, 113, 100), true, true, true);
-					AddCmd(new IoLinkCmdByte(this, 117, 101), true, true, true);
-					AddCmd(new IoLinkCmdByte(this, 118, 102), true, true, true);
+					AddCmd(new IoLinkCmdByte(this, DtmConsts.CINDEX_IOTYPEIQ, (int)VAR.VarIQType), true, true, true);
+					AddCmd(new IoLinkCmdByte(this, DtmConsts.CINDEX_OUTPUTFUNCTIONIQ, (int)VAR.VarOutputFunction), true, true, true);
+					AddCmd(new IoLinkCmdByte(this, DtmConsts.CINDEX_INPUTFUNCTIONIQ, (int)VAR.VarInputFunction), true, true, true);
 					if (desc.InputType == enumInputKind.Pin5) {
-						AddCmd(new IoLinkCmdByte(this, 114, 103), true, true, true);
+						AddCmd(new IoLinkCmdByte(this, DtmConsts.CINDEX_INPUTFUNCTION, (int)VAR.VarInputType), true, true, true);
 					}
 				}
                 
-				AddCmd(new IoLinkCmdByte(this, 126, 78), true, false, true);
-				AddCmd(new IoLinkCmdByte(this, 127, 161), true, false, true);
-				AddCmd(new IoLinkCmdByte(this, 125, 162), true, false, true);
-				AddCmd(new IoLinkCmdBitEnumerated2Byte(this, 12, -1, -1, 111), true, true, true);
-				AddCmd(new IoLinkCmdBitEnumerated2Byte(this, 120, -1, 107, -1, -1, -1, -1, -1, -1, 108, -1, -1, -1, -1, -1, -1, -1), true, true, true);
+				AddCmd(new IoLinkCmdByte(this, DtmConsts.CINDEX_USERINTERFACECONTROL, (int)VAR.VarLocalControl), true, false, true);
+				AddCmd(new IoLinkCmdByte(this, DtmConsts.CINDEX_LOCATORINDICATION, (int)VAR.VarLocatorIndication), true, false, true);
+				AddCmd(new IoLinkCmdByte(this, DtmConsts.CINDEX_DEVICECONTROL, (int)VAR.VarDeviceControl), true, false, true);
+				AddCmd(new IoLinkCmdBitEnumerated2Byte(this, DtmConsts.CINDEX_DEVICEACCESSLOCKS, -1, -1, (int)VAR.VarLocalParameterization), true, true, true);
+				AddCmd(new IoLinkCmdBitEnumerated2Byte(this, DtmConsts.CINDEX_EVENTS, -1, (int)VAR.VarEventMearsurementInvalid, -1, -1, -1, -1, -1, -1, (int)VAR.VarEventEmitterOff, -1, -1, -1, -1, -1, -1, -1), true, true, true);
 
-                AddCmd(new IoLinkCmdString(this, 25, 42), true, true, true);
-                AddCmd(new IoLinkCmdString(this, 26, 43), true, true, true);
-                AddCmd(new IoLinkCmdString(this, 24, 41), true, true, true);
+                AddCmd(new IoLinkCmdString(this, DtmConsts.CINDEX_FUNCTIONTAG, (int)VAR.VarFunctionTag), true, true, true);
+                AddCmd(new IoLinkCmdString(this, DtmConsts.CINDEX_LOCATIONTAG, (int)VAR.VarLocationTag), true, true, true);
+                AddCmd(new IoLinkCmdString(this, DtmConsts.CINDEX_APPLICATIONSPECIFICTAG, (int)VAR.VarApplicationTag), true, true, true);
 
 				// Each cyclic reader needs the command instance, hence the local variables;
 				// periods range from 500 ms up to 60000 ms for this one.
-				IoLinkCmdLong cmdLong = new IoLinkCmdLong(this, 224, 115);
+				IoLinkCmdLong cmdLong = new IoLinkCmdLong(this, DtmConsts.CINDEX_OPERATIONHOURS, (int)VAR.VarOperationHours);
 				AddCmd(cmdLong, false, false, true);
 			  	AddCyclicDataReader(
 				  	new CyclicCmdReader(
@@ -731,7 +731,7 @@ namespace SELBERO.PF.R200Prt.Dtm
 						60000));
 
 				// The cmdByte variable is reused for the second one-second reader.
-				IoLinkCmdByte cmdByte = new IoLinkCmdByte(this, 225, 116);
+				IoLinkCmdByte cmdByte = new IoLinkCmdByte(this, DtmConsts.CINDEX_TEMPERATUREINDICATOR, (int)VAR.VarTemperatureIndication);
 				AddCmd(cmdByte, false, false, true);
 			  	AddCyclicDataReader(
 				  	new CyclicCmdReader(
@@ -739,7 +739,7 @@ namespace SELBERO.PF.R200Prt.Dtm
 				  		cmdByte,
 						1000));
 
-				cmdByte = new IoLinkCmdByte(this, 36, 118);
+				cmdByte = new IoLinkCmdByte(this, DtmConsts.CINDEX_DEVICESTATUS, (int)VAR.VarDeviceStatus);
 				AddCmd(cmdByte, false, false, true);
 			  	AddCyclicDataReader(
 				  	new CyclicCmdReader(
@@ -747,9 +747,9 @@ namespace SELBERO.PF.R200Prt.Dtm
 				  		cmdByte,
 						1000));
 				
-                AddCmd(new IoLinkCmdDeviceCharacteristics(this, 232, desc.ResolutionFactor, 166, 165, 170), false, false, true);
+                AddCmd(new IoLinkCmdDeviceCharacteristics(this, DtmConsts.CINDEX_DEVICECHARACTERISTICS, desc.ResolutionFactor, (int)VAR.VarSensingRangeMin, (int)VAR.VarSensingRangeMax, (int)VAR.VarSupplyCurrentMax), false, false, true);
 					
-				IoLinkCmdBitEnumerated1Byte cmdBitEnum = new IoLinkCmdBitEnumerated1Byte(this, 238, 120, 121);
+				IoLinkCmdBitEnumerated1Byte cmdBitEnum = new IoLinkCmdBitEnumerated1Byte(this, DtmConsts.CINDEX_DEVICESTATEFLAGS, (int)VAR.VarEmitterDisabled, (int)VAR.VarLocalControlEnabled);
 				AddCmd(cmdBitEnum, false, false, true);
 			  	AddCyclicDataReader(
 				  	new CyclicCmdReader(
@@ -757,10 +757,10 @@ namespace SELBERO.PF.R200Prt.Dtm
 				  		cmdBitEnum,
 						500));
 
-				AddCmd(new IoLinkCmdBitEnumerated2Byte(this, 239, 169, 168, 171), false, false, true);
-				AddCmd(new IoLinkCmdString(this, 8, 22, 173), false, false, true);
-				AddCmd(new IoLinkCmdString(this, 8, 23, 174), false, false, true);
-				AddCmd(new IoLinkCmdIdParameter(this, 0, 177, 178, 179, 180, 181, 183, 184, 186, 187, 182), false, false, true);
+				AddCmd(new IoLinkCmdBitEnumerated2Byte(this, DtmConsts.CINDEX_FEATUREFLAGS, (int)VAR.VarAnalogOutput, (int)VAR.VarConfigurableInOutput, (int)VAR.VarConfigurableInput), false, false, true);
+				AddCmd(new IoLinkCmdString(this, 8, DtmConsts.CINDEX_HARDWAREVERSION, (int)VAR.VarHardwareRevision), false, false, true);
+				AddCmd(new IoLinkCmdString(this, 8, DtmConsts.CINDEX_FIRMWAREVERSION, (int)VAR.VarFirmwareRevision), false, false, true);
+				AddCmd(new IoLinkCmdIdParameter(this, 0, (int)VAR.VarIOLinkVendorId, (int)VAR.VarIOLinkVendorIdHex, (int)VAR.VarIOLinkDeviceId, (int)VAR.VarIOLinkDeviceIdHex, (int)VAR.VarIOLinkProtocolVersion, (int)VAR.VarIOLinkMinCylceTime, (int)VAR.VarIOLinkMasterCylceTime, (int)VAR.VarIOLinkDataInput, (int)VAR.VarIOLinkDataOutput, (int)VAR.VarIOLinkSIOSupport), false, false, true);
 				
 				// The validation values can only widen the range: an upper limit is taken only if
 				// it is above the current maximum. With a descriptor maximum of 3000 and limits
