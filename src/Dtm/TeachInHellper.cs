@@ -148,32 +148,32 @@ namespace SELBERO.PF.R200Prt.Dtm
 	                        // do the teachin
 							SetState(enumState.Idle);
 							//Do job
-							m_Comm.TransactionRequest((BaseTransactionInfo)m_CmdTeachMode.GetWriteTransaction(m_Comm.CommunicationReference), m_Bo);		
+							m_Comm.TransactionRequest(m_CmdTeachMode.GetWriteTransaction(m_Comm.CommunicationReference), m_Bo);		
 							//update HMI
-							m_Comm.TransactionRequest((BaseTransactionInfo)m_CmdObjectIdentification.GetReadTransaction(m_Comm.CommunicationReference, CWBaseDefinitions.TRANSACTION_TYPE.NOTIFY), m_Bo);		
+							m_Comm.TransactionRequest(m_CmdObjectIdentification.GetReadTransaction(m_Comm.CommunicationReference, CWBaseDefinitions.TRANSACTION_TYPE.NOTIFY), m_Bo);		
 							// Each value is read twice: NOTIFY refreshes the user interface,
 							// OPERATIONAL refreshes the device-side copy.
-							m_Comm.TransactionRequest((BaseTransactionInfo)m_CmdObjectIdentificationMode.GetReadTransaction(m_Comm.CommunicationReference, CWBaseDefinitions.TRANSACTION_TYPE.NOTIFY), m_Bo);		
+							m_Comm.TransactionRequest(m_CmdObjectIdentificationMode.GetReadTransaction(m_Comm.CommunicationReference, CWBaseDefinitions.TRANSACTION_TYPE.NOTIFY), m_Bo);		
 							//update local display
-							m_Comm.TransactionRequest((BaseTransactionInfo)m_CmdObjectIdentification.GetReadTransaction(m_Comm.CommunicationReference, CWBaseDefinitions.TRANSACTION_TYPE.OPERATIONAL), m_Bo);		
-							m_Comm.TransactionRequest((BaseTransactionInfo)m_CmdObjectIdentificationMode.GetReadTransaction(m_Comm.CommunicationReference, CWBaseDefinitions.TRANSACTION_TYPE.OPERATIONAL), m_Bo);		
+							m_Comm.TransactionRequest(m_CmdObjectIdentification.GetReadTransaction(m_Comm.CommunicationReference, CWBaseDefinitions.TRANSACTION_TYPE.OPERATIONAL), m_Bo);		
+							m_Comm.TransactionRequest(m_CmdObjectIdentificationMode.GetReadTransaction(m_Comm.CommunicationReference, CWBaseDefinitions.TRANSACTION_TYPE.OPERATIONAL), m_Bo);		
 							break;
 						case enumState.BlankTeachIn:
 							// Same order as object teach-in: write teach mode, then reread both
 							// blanking fields and their modes for each target.
 							SetState(enumState.Idle);
 							//Do job
-							m_Comm.TransactionRequest((BaseTransactionInfo)m_CmdTeachMode.GetWriteTransaction(m_Comm.CommunicationReference), m_Bo);		
+							m_Comm.TransactionRequest(m_CmdTeachMode.GetWriteTransaction(m_Comm.CommunicationReference), m_Bo);		
 							//update HMI
-							m_Comm.TransactionRequest((BaseTransactionInfo)m_CmdBlankingField1.GetReadTransaction(m_Comm.CommunicationReference, CWBaseDefinitions.TRANSACTION_TYPE.NOTIFY), m_Bo);		//0x0003
-							m_Comm.TransactionRequest((BaseTransactionInfo)m_CmdBlankingField2.GetReadTransaction(m_Comm.CommunicationReference, CWBaseDefinitions.TRANSACTION_TYPE.NOTIFY), m_Bo);		//0x0004
-							m_Comm.TransactionRequest((BaseTransactionInfo)m_CmdBlankingField1Mode.GetReadTransaction(m_Comm.CommunicationReference, CWBaseDefinitions.TRANSACTION_TYPE.NOTIFY), m_Bo);		//0x0008
-							m_Comm.TransactionRequest((BaseTransactionInfo)m_CmdBlankingField2Mode.GetReadTransaction(m_Comm.CommunicationReference, CWBaseDefinitions.TRANSACTION_TYPE.NOTIFY), m_Bo);		//0x0009
+							m_Comm.TransactionRequest(m_CmdBlankingField1.GetReadTransaction(m_Comm.CommunicationReference, CWBaseDefinitions.TRANSACTION_TYPE.NOTIFY), m_Bo);		//0x0003
+							m_Comm.TransactionRequest(m_CmdBlankingField2.GetReadTransaction(m_Comm.CommunicationReference, CWBaseDefinitions.TRANSACTION_TYPE.NOTIFY), m_Bo);		//0x0004
+							m_Comm.TransactionRequest(m_CmdBlankingField1Mode.GetReadTransaction(m_Comm.CommunicationReference, CWBaseDefinitions.TRANSACTION_TYPE.NOTIFY), m_Bo);		//0x0008
+							m_Comm.TransactionRequest(m_CmdBlankingField2Mode.GetReadTransaction(m_Comm.CommunicationReference, CWBaseDefinitions.TRANSACTION_TYPE.NOTIFY), m_Bo);		//0x0009
 							//update local display
-							m_Comm.TransactionRequest((BaseTransactionInfo)m_CmdBlankingField1.GetReadTransaction(m_Comm.CommunicationReference, CWBaseDefinitions.TRANSACTION_TYPE.OPERATIONAL), m_Bo);		//0x0003
-							m_Comm.TransactionRequest((BaseTransactionInfo)m_CmdBlankingField2.GetReadTransaction(m_Comm.CommunicationReference, CWBaseDefinitions.TRANSACTION_TYPE.OPERATIONAL), m_Bo);		//0x0004
-							m_Comm.TransactionRequest((BaseTransactionInfo)m_CmdBlankingField1Mode.GetReadTransaction(m_Comm.CommunicationReference, CWBaseDefinitions.TRANSACTION_TYPE.OPERATIONAL), m_Bo);		//0x0008
-							m_Comm.TransactionRequest((BaseTransactionInfo)m_CmdBlankingField2Mode.GetReadTransaction(m_Comm.CommunicationReference, CWBaseDefinitions.TRANSACTION_TYPE.OPERATIONAL), m_Bo);		//0x0009						
+							m_Comm.TransactionRequest(m_CmdBlankingField1.GetReadTransaction(m_Comm.CommunicationReference, CWBaseDefinitions.TRANSACTION_TYPE.OPERATIONAL), m_Bo);		//0x0003
+							m_Comm.TransactionRequest(m_CmdBlankingField2.GetReadTransaction(m_Comm.CommunicationReference, CWBaseDefinitions.TRANSACTION_TYPE.OPERATIONAL), m_Bo);		//0x0004
+							m_Comm.TransactionRequest(m_CmdBlankingField1Mode.GetReadTransaction(m_Comm.CommunicationReference, CWBaseDefinitions.TRANSACTION_TYPE.OPERATIONAL), m_Bo);		//0x0008
+							m_Comm.TransactionRequest(m_CmdBlankingField2Mode.GetReadTransaction(m_Comm.CommunicationReference, CWBaseDefinitions.TRANSACTION_TYPE.OPERATIONAL), m_Bo);		//0x0009						
 							break;
 						default:
 							break;
