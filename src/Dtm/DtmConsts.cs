@@ -204,7 +204,7 @@ namespace SELBERO.PF.R200Prt.Dtm
                 devinfo = new DeviceTypeInfo(devname, 
                     "Dordevel+Quadalio",
                     ToolFunctions.MakeWord(iolinkdesc.IoLinkVendorId1, iolinkdesc.IoLinkVendorId2).ToString(), 
-                    ToolFunctions.MakeDWord((ushort)ToolFunctions.MakeWord((Byte)0, iolinkdesc.IoLinkDeviceId1),
+                    ToolFunctions.MakeDWord(ToolFunctions.MakeWord(0, iolinkdesc.IoLinkDeviceId1),
                         ToolFunctions.MakeWord(iolinkdesc.IoLinkDeviceId2, iolinkdesc.IoLinkDeviceId3)).ToString(), 
                     "",
                     DTMACCESS.Singleton, 
