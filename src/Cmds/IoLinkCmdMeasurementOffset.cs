@@ -58,17 +58,17 @@ using System.Runtime.InteropServices;
             {
                 // The float is scaled and truncated toward zero; for example 1.25 with factor 10
                 // becomes 12.
-                long tmp = ((long)(val.Float * (float)m_ResFactor));
+                long offset = ((long)(val.Float * (float)m_ResFactor));
 
                 // The scaled value goes out as four big endian bytes, high word first, so 12
                 // becomes 00 00 00 0C.
-                int tmp1 = ToolFunctions.HighWord(tmp);
-                cmddata[index++] = ToolFunctions.HighByte(tmp1);
-                cmddata[index++] = ToolFunctions.LowByte(tmp1);
+                int word = ToolFunctions.HighWord(offset);
+                cmddata[index++] = ToolFunctions.HighByte(word);
+                cmddata[index++] = ToolFunctions.LowByte(word);
 
-                tmp1 = ToolFunctions.LowWord(tmp);
-                cmddata[index++] = ToolFunctions.HighByte(tmp1);
-                cmddata[index++] = ToolFunctions.LowByte(tmp1);
+                word = ToolFunctions.LowWord(offset);
+                cmddata[index++] = ToolFunctions.HighByte(word);
+                cmddata[index++] = ToolFunctions.LowByte(word);
             }
 
             return cmddata;

@@ -57,15 +57,15 @@ using System.Runtime.InteropServices;
             {                
                 // Scaling truncates through int before widening to long, so values beyond the
                 // Int32 range wrap; 2.5 with factor 10 gives 25, sent as 00 00 00 19.
-                long tmp =((int)(val.Float * (float)m_ResFactor));
+                long offset =((int)(val.Float * (float)m_ResFactor));
 
-                int tmp1 = ToolFunctions.HighWord(tmp);
-                cmddata[index++] = ToolFunctions.HighByte(tmp1);
-                cmddata[index++] = ToolFunctions.LowByte(tmp1);
+                int word = ToolFunctions.HighWord(offset);
+                cmddata[index++] = ToolFunctions.HighByte(word);
+                cmddata[index++] = ToolFunctions.LowByte(word);
 
-                tmp1 = ToolFunctions.LowWord(tmp);
-                cmddata[index++] = ToolFunctions.HighByte(tmp1);
-                cmddata[index++] = ToolFunctions.LowByte(tmp1);                
+                word = ToolFunctions.LowWord(offset);
+                cmddata[index++] = ToolFunctions.HighByte(word);
+                cmddata[index++] = ToolFunctions.LowByte(word);                
             }
 
             return cmddata;
