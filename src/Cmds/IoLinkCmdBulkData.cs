@@ -53,7 +53,7 @@ namespace SELBERO.PF.R200Prt.Cmds
             {
                 CWGenericDataType cwObject = null;
                 byte b = 0;
-                CWGenericDataType cwObject2 = null;
+                CWGenericDataType trendObject = null;
                 string fdate = "";
                 DateTime ftimestamp = DateTime.Now;
                 int bit = 0;
@@ -79,7 +79,7 @@ namespace SELBERO.PF.R200Prt.Cmds
                     + ftimestamp.ToString("HH") + ":" + ftimestamp.ToString("mm") + ":" + ftimestamp.ToString("ss") + "." + ftimestamp.ToString("fff");
 
                 // Trend data member
-                cwObject2 = GetObject(CVARTRENDDATA);
+                trendObject = GetObject(CVARTRENDDATA);
 
                 // Get distance member and validate member using the value
                 long value = ToolFunctions.MakeDWord(ToolFunctions.MakeWord(response[0], response[1]), ToolFunctions.MakeWord(response[2], response[3]));
@@ -140,29 +140,29 @@ namespace SELBERO.PF.R200Prt.Cmds
                 }
 
                 // Add distance to trend data
-                if (cwObject2 != null)
+                if (trendObject != null)
                 {
                     // Every write to the trend member adds a line stamped with the same time;
                     // special or out-of-range distances are logged as 0.0.
                     if (value == -2147483640L)
                     {
-                        cwObject2.Value = fdate + ": DISTANCE=0.0";
+                        trendObject.Value = fdate + ": DISTANCE=0.0";
                     }
                     else if (value == 2147483640L)
                     {
-                        cwObject2.Value = fdate + ": DISTANCE=0.0";
+                        trendObject.Value = fdate + ": DISTANCE=0.0";
                     }
                     else if (value == 2147483644L)
                     {
-                        cwObject2.Value = fdate + ": DISTANCE=0.0";
+                        trendObject.Value = fdate + ": DISTANCE=0.0";
                     }
                     else if (value >= 0L && value <= 2147483640L)
                     {
-                        cwObject2.Value = fdate + ": DISTANCE=" + ((float)value / (float)m_ResFactor).ToString(format, CultureInfo.InvariantCulture);
+                        trendObject.Value = fdate + ": DISTANCE=" + ((float)value / (float)m_ResFactor).ToString(format, CultureInfo.InvariantCulture);
                     }
                     else
                     {
-                        cwObject2.Value = fdate + ": DISTANCE=0.0";
+                        trendObject.Value = fdate + ": DISTANCE=0.0";
                     }
                 }
 
@@ -188,9 +188,9 @@ namespace SELBERO.PF.R200Prt.Cmds
                     }
                 }
                 // Add signal quality to trend data
-                if (cwObject2 != null)
+                if (trendObject != null)
                 {
-                    cwObject2.Value = fdate + ": SIGNALQUALITY=" + value.ToString("0");
+                    trendObject.Value = fdate + ": SIGNALQUALITY=" + value.ToString("0");
                 }
 
                 // Get binary switching state bit 0 and validate member using the value
@@ -213,9 +213,9 @@ namespace SELBERO.PF.R200Prt.Cmds
                         cwObject.Value = value;         // Send value back
                     }
                 }
-                if (cwObject2 != null)
+                if (trendObject != null)
                 {
-                    cwObject2.Value = fdate + ": SWSIGNAL1=" + bit.ToString("0");
+                    trendObject.Value = fdate + ": SWSIGNAL1=" + bit.ToString("0");
                 }
 
                 // Get binary switching state bit 1 and validate member using the value
@@ -236,9 +236,9 @@ namespace SELBERO.PF.R200Prt.Cmds
                         cwObject.Value = value;         // Send value back
                     }
                 }
-                if (cwObject2 != null)
+                if (trendObject != null)
                 {
-                    cwObject2.Value = fdate + ": SWSIGNAL2=" + bit.ToString("0");
+                    trendObject.Value = fdate + ": SWSIGNAL2=" + bit.ToString("0");
                 }
 
                 // Get bit enumeration in byte 7 and validate member using the value
