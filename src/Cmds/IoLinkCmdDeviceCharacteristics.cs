@@ -51,11 +51,11 @@ namespace SELBERO.PF.R200Prt.Cmds
                 {
                     // Integer division happens before the float conversion: factor 10 gives 1 and
                     // the format "0.0", factor 100 gives 10 and the format "0.00".
-                    float val2 = m_ResFactor / 10;
+                    float scale = m_ResFactor / 10;
                     format += ".0";
-                    while (val2 > 1)
+                    while (scale > 1)
                     {
-                        val2 /= 10;
+                        scale /= 10;
                         format += "0";
                     }
                 }
