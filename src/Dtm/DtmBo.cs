@@ -169,7 +169,7 @@ namespace SELBERO.PF.R200Prt.Dtm
 
 				// Set again before the process-data items, where it becomes true for analog output
 				// or a Pin5 input.
-				bool lv_isAnalogOutput = true;
+				bool lv_showIOConfiguration = true;
 
 				// Stored in fields so that ExportVariables can build the manufacturer and device
 				// type ids later.
@@ -429,11 +429,11 @@ namespace SELBERO.PF.R200Prt.Dtm
 
 					// Process data I/O items are shown only when the device has analog output or a
 					// Pin5 input.
-					lv_isAnalogOutput = ((desc.OutputType == enumOutputKind.Analog) || (desc.InputType == enumInputKind.Pin5));
+					lv_showIOConfiguration = ((desc.OutputType == enumOutputKind.Analog) || (desc.InputType == enumInputKind.Pin5));
 
-					AddDataItem(new DataItem<float>(VAR.LabelIOConfiguration, 0.0f, true) { IsVisible = lv_isAnalogOutput });
+					AddDataItem(new DataItem<float>(VAR.LabelIOConfiguration, 0.0f, true) { IsVisible = lv_showIOConfiguration });
 					
-					DataItemIQType qtypedi = new DataItemIQType(VAR.VarIQType, this, desc) { IsDeviceVariable = true, IsVisible = lv_isAnalogOutput, };
+					DataItemIQType qtypedi = new DataItemIQType(VAR.VarIQType, this, desc) { IsDeviceVariable = true, IsVisible = lv_showIOConfiguration, };
 					// With a Pin5 input the Q type choice is restricted to the two listed values;
 					// otherwise the item keeps its full value list.
 					if (desc.InputType == enumInputKind.Pin5) {
@@ -441,7 +441,7 @@ namespace SELBERO.PF.R200Prt.Dtm
 					}
 					AddDataItem(qtypedi);
 
-					AddDataItem(new DataItem<int>(VAR.VarOutputFunction, 0, true) { IsDeviceVariable = true, IsVisible = lv_isAnalogOutput });
+					AddDataItem(new DataItem<int>(VAR.VarOutputFunction, 0, true) { IsDeviceVariable = true, IsVisible = lv_showIOConfiguration });
 					// The input function is always hidden in the menu, but it still appears in
 					// both I/O print pages.
 					AddDataItem(new DataItem<int>(VAR.VarInputFunction, 0, true) { IsDeviceVariable = true, IsVisible = false });
