@@ -83,12 +83,12 @@ namespace SELBERO.PF.R200Prt.Dtm
 		/// <summary>
 		/// <see cref="SELBERO.DTM.BusinessObject.EDTMBusinessObject.DtmVersion"/>
 		/// </summary>
-		protected override string DtmMainVersion { get { return "1.1.1"; } }
+		protected override string DtmMainVersion { get { return DtmVersionConsts.CDEV_DTMVERSION; } }
 		
 		/// <summary>
 		/// <see cref="SELBERO.DTM.BusinessObject.EDTMBusinessObject.DtmVersion"/>
 		/// </summary>
-		protected override string DtmVersion { get { return "1.1.1.0"; } }
+		protected override string DtmVersion { get { return DtmVersionConsts.CDEV_VERSION; } }
 
 		/// <summary>
 		/// <see cref="SELBERO.DTM.BusinessObject.EDTMBusinessObject.DtmVersionDate"/>
@@ -617,7 +617,7 @@ namespace SELBERO.PF.R200Prt.Dtm
 						ResetOnlineValueOnDisconnect = true
 					});
 
-					AddDataItem(new DataItem<string>(VAR.VarDtmVersion, "1.1.1.0", false));
+					AddDataItem(new DataItem<string>(VAR.VarDtmVersion, DtmVersionConsts.CDEV_VERSION, false));
 					AddDataItem(new DataItem<string>(VAR.VarDtmBuildDate, DtmVersionConsts.CDEV_DATE.ToShortDateString(), false));
                     
                 // The bulk command is kept in a variable because the same instance must be passed

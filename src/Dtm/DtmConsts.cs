@@ -208,7 +208,7 @@ namespace SELBERO.PF.R200Prt.Dtm
                         ToolFunctions.MakeWord(iolinkdesc.IoLinkDeviceId2, iolinkdesc.IoLinkDeviceId3)).ToString(), 
                     "",
                     DTMACCESS.Singleton, 
-                    "1.1.1", 
+                    DtmVersionConsts.CDEV_DTMVERSION, 
                     DtmVersionConsts.CDEV_DATE);
             }
             else
@@ -220,7 +220,7 @@ namespace SELBERO.PF.R200Prt.Dtm
                     "",
                     "",
                     DTMACCESS.Singleton, 
-                    "1.1.1", 
+                    DtmVersionConsts.CDEV_DTMVERSION, 
                     DtmVersionConsts.CDEV_DATE);
             }
             // This GUID identifies the IO-Link bus category to the host; changing it breaks how
