@@ -29,7 +29,7 @@ namespace SELBERO.DTM.DataItems
 				// other answer leaves the device untouched.
 				byte[] bData = { SELBERO.PF.R200Prt.Dtm.DtmConsts.CCMD_RETOREFACTORYSETTINGS };
 				((SELBERO.PF.R200Prt.Dtm.DtmComm)m_Bo.DTMModule.CommModule).TransactionRequest(IOLinkWriteTransactionInfo.MakeWriteTransaction(
-					m_Bo.DTMModule.CommModule.CommunicationReference, 0x02, 0, bData), m_Bo);
+					m_Bo.DTMModule.CommModule.CommunicationReference, SELBERO.PF.R200Prt.Dtm.DtmConsts.CINDEX_SYSTEMCOMMAND, 0, bData), m_Bo);
 			}
 		}
 	}
