@@ -130,8 +130,7 @@ namespace SELBERO.DTM.BusinessObject
 
         public override bool InitNew(string deviceType)
         {
-            DeviceDescriptorList list = GetDeviceDescriptorList();
-            DeviceDescriptor desc = list.Find(deviceType);
+            DeviceDescriptor desc = GetDeviceDescriptorList().Find(deviceType);
             if (desc == null || m_DeviceDescriptor != null)
             {
                 return false;
