@@ -156,7 +156,7 @@ namespace SELBERO.PF.R200Prt.UI.Controls
             // ctrlLED
             // 
             ctrlLED.BackColor = Color.Transparent;
-            ctrlLED.FixColor = 1;
+            ctrlLED.FixColor = SELBERO.PF.BaseUi.UI.Controls.ctrlLED.LEDColor.Orange;
             ctrlLED.GradientFill = false;
             ctrlLED.InvertedBorder = true;
             ctrlLED.Location = new Point(314, 28);
