@@ -188,8 +188,8 @@ namespace SELBERO.PF.R200Prt.UI.Controls
 
             // "1" and "0" label the top and bottom output levels. Their positions match the 5 px
             // margins that GetMeasurementArea reserves.
-            gr.DrawString("1", m_Font, Brushes.Black, new PointF(5, 5));
-            gr.DrawString("0", m_Font, Brushes.Black, new PointF(5, this.Height - 5 - sz.Height));
+            gr.DrawString("1", m_Font, Brushes.Black, new PointF(CRAND, CRAND));
+            gr.DrawString("0", m_Font, Brushes.Black, new PointF(CRAND, this.Height - CRAND - sz.Height));
 
             //畫四給界限
             oPen = new Pen(m_BorderColor, m_BorderWidth);
@@ -678,7 +678,7 @@ namespace SELBERO.PF.R200Prt.UI.Controls
                 // The font shrinks by 0.25 pt per step until the "1" and "0" labels no longer
                 // overlap vertically. It stops after 10 steps (2.5 pt in total) or at 4 pt, so on
                 // a very short control the labels can still overlap.
-                while (count < 10 && 5 + szf.Height > this.Height - 5 - szf.Height && m_Font.Size > 4)
+                while (count < 10 && CRAND + szf.Height > this.Height - CRAND - szf.Height && m_Font.Size > 4)
                 {
                     float size=m_Font.Size;
                     m_Font.Dispose();
@@ -696,9 +696,8 @@ namespace SELBERO.PF.R200Prt.UI.Controls
             // is moved down by half a text height, so the "1" level lines up with the middle of
             // the "1" label.
             int xpos=15+(int)szf.Width;
-            int ypos=5+(int)(szf.Height/2);
-            Rectangle r = new Rectangle(xpos, ypos, this.Width-5-xpos, this.Height-ypos);
-            return r;
+            int ypos=CRAND+(int)(szf.Height/2);
+            return new Rectangle(xpos, ypos, this.Width-CRAND-xpos, this.Height-ypos);
         }
     }
 }
