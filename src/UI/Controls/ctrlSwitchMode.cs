@@ -183,7 +183,7 @@ namespace SELBERO.PF.R200Prt.UI.Controls
             Rectangle drawarea;
             SwitchMode sm = null;
 
-            Rectangle maharea = this.GetMeasurementArea(gr);
+            Rectangle measurearea = this.GetMeasurementArea(gr);
             SizeF sz = gr.MeasureString("0", m_Font);
 
             // "1" and "0" label the top and bottom output levels. Their positions match the 5 px
@@ -214,7 +214,7 @@ namespace SELBERO.PF.R200Prt.UI.Controls
                 foreach (SwitchModePoint smp in sm.PointList)
                 {
                     Point pnt = new Point();
-                    pnt.X = this.GetXPosition(smp.X, maharea, sm.SetPoint2Enabled);
+                    pnt.X = this.GetXPosition(smp.X, measurearea, sm.SetPoint2Enabled);
                     // Polarity 0 puts the Max state at the top edge ("1") and Min at the bottom
                     // ("0"). Any other polarity value swaps them, which inverts the whole line.
                     if (m_Polarity == 0)
@@ -222,10 +222,10 @@ namespace SELBERO.PF.R200Prt.UI.Controls
                         switch (smp.Y)
                         {
                             case enumSwitchYPoint.Min:
-                                pnt.Y = maharea.Height;
+                                pnt.Y = measurearea.Height;
                                 break;
                             case enumSwitchYPoint.Max:
-                                pnt.Y = maharea.Y;
+                                pnt.Y = measurearea.Y;
                                 break;
                         }
                     }
@@ -234,10 +234,10 @@ namespace SELBERO.PF.R200Prt.UI.Controls
                         switch (smp.Y)
                         {
                             case enumSwitchYPoint.Min:
-                                pnt.Y = maharea.Y;
+                                pnt.Y = measurearea.Y;
                                 break;
                             case enumSwitchYPoint.Max:
-                                pnt.Y = maharea.Height;
+                                pnt.Y = measurearea.Height;
                                 break;
                         }
                     }
