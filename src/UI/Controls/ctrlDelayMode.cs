@@ -105,7 +105,7 @@ namespace SELBERO.PF.R200Prt.UI.Controls
             {
                 // Without a variable name, nothing subscribes, and Value changes only when set
                 // directly.
-                this.DisplayManager.AddUIDataItem(this.Dataset, this.VariableName, this.UIDatatItem_Update, new enumVarAttribute[] { enumVarAttribute.enumVarAttribute_Value });
+                this.DisplayManager.AddUIDataItem(this.Dataset, this.VariableName, this.UIDatatItem_Update, new enumVarAttribute[] { enumVarAttribute.Value });
             }
         }
 
@@ -127,7 +127,7 @@ namespace SELBERO.PF.R200Prt.UI.Controls
                 }
                 else
                 {
-                    if (attribute == enumVarAttribute.enumVarAttribute_Value)
+                    if (attribute == enumVarAttribute.Value)
                     {
                         this.Value = ToolFunctions.ToInt(item.Value);
                     }

@@ -149,7 +149,7 @@ namespace SELBERO.PF.R200Prt.UI.Controls
 			base.OnInitialised();
 
 			// 连接数据对象
-			DisplayManager.AddUIDataItem(this.Dataset, this.VariableName, new SELBERO.BaseUI.General.Action<UIDataItem, enumVarAttribute>(UIDatatItem_Update), enumVarAttribute.stvaValue);
+			DisplayManager.AddUIDataItem(this.Dataset, this.VariableName, new SELBERO.BaseUI.General.Action<UIDataItem, enumVarAttribute>(UIDatatItem_Update), enumVarAttribute.Value);
 		}
 
 		private void UIDatatItem_Update(UIDataItem item, enumVarAttribute attribute)

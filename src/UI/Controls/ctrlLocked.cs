@@ -79,7 +79,7 @@ namespace SELBERO.PF.R200Prt.UI.Controls
 		protected override void OnInitialised()
 		{
 			base.OnInitialised(); 
-			DisplayManager.AddUIDataItem(Dataset, VariableName, new SELBERO.BaseUI.General.Action<UIDataItem, enumVarAttribute>(UIDatatItem_Update), enumVarAttribute.Vdav);
+			DisplayManager.AddUIDataItem(Dataset, VariableName, new SELBERO.BaseUI.General.Action<UIDataItem, enumVarAttribute>(UIDatatItem_Update), enumVarAttribute.Value);
 		}
 
 		void UIDatatItem_Update(UIDataItem item, enumVarAttribute attribute)
@@ -95,7 +95,7 @@ namespace SELBERO.PF.R200Prt.UI.Controls
 				}
 				else
 				{
-					if (attribute == enumVarAttribute.Vdav)
+					if (attribute == enumVarAttribute.Value)
 					{
 						Value = ToolFunctions.ToInt(item.Value);
 						

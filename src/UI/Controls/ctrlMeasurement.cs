@@ -306,9 +306,9 @@ namespace SELBERO.PF.R200Prt.UI.Controls
             if (this.VariableName != "")
             {
                 // Both subscriptions share one handler, which tells them apart by variable name.
-                this.DisplayManager.AddUIDataItem(this.Dataset, this.VariableName, this.UIDatatItem_Update, new enumVarAttribute[] { enumVarAttribute.enumVarAttribute_Value });
+                this.DisplayManager.AddUIDataItem(this.Dataset, this.VariableName, this.UIDatatItem_Update, new enumVarAttribute[] { enumVarAttribute.Value });
             }
-            this.DisplayManager.AddUIDataItem(this.Dataset, this.m_MeasurementOffsetVariable, this.UIDatatItem_Update, new enumVarAttribute[] { enumVarAttribute.enumVarAttribute_Value });
+            this.DisplayManager.AddUIDataItem(this.Dataset, this.m_MeasurementOffsetVariable, this.UIDatatItem_Update, new enumVarAttribute[] { enumVarAttribute.Value });
         }
 
         /// <summary>
