@@ -154,8 +154,7 @@ namespace SELBERO.PF.R200Prt.UI.Controls
             pen = new Pen(m_BorderColor, m_BorderWidth);
             // Insetting by half the pen width keeps the whole stroke inside the client area. A 2
             // px pen is inset by 1 px.
-            Rectangle rc = new Rectangle(m_BorderWidth/2, m_BorderWidth/2, Width - m_BorderWidth, Height- m_BorderWidth);
-            gr.DrawRectangle(pen, rc);
+            gr.DrawRectangle(pen, new Rectangle(m_BorderWidth/2, m_BorderWidth/2, Width - m_BorderWidth, Height- m_BorderWidth));
             pen.Dispose();
             pen = null;
 

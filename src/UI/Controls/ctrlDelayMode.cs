@@ -122,8 +122,7 @@ namespace SELBERO.PF.R200Prt.UI.Controls
                 // without waiting.
                 if (this.InvokeRequired)
                 {
-                    SELBERO.BaseUI.General.Action<UIDataItem, enumVarAttribute> del = new SELBERO.BaseUI.General.Action<UIDataItem, enumVarAttribute>(this.UIDatatItem_Update);
-                    BeginInvoke(del, new Object[] { item, attribute });
+                    BeginInvoke(new SELBERO.BaseUI.General.Action<UIDataItem, enumVarAttribute>(this.UIDatatItem_Update), new Object[] { item, attribute });
                 }
                 else
                 {

@@ -254,20 +254,17 @@ namespace SELBERO.PF.R200Prt.UI.Controls
                 // strip spans 50 to 60, and the 11 px square spans 42 to 53 just below at y 51.
                 using (Brush brush = new SolidBrush(Color.FromArgb(0x00, 0xA5, 0x87)))
                 {
-                    Rectangle l = new Rectangle(x0 - 25, 0, 15, 51);
-                    gr.FillRectangle(brush, l);
+                    gr.FillRectangle(brush, new Rectangle(x0 - 25, 0, 15, 51));
                 }
 
                 using (Brush brush = new SolidBrush(Color.FromArgb(0x64, 0x78, 0x89)))
                 {
-                    Rectangle l = new Rectangle(x0 - 10, 0, 10, 51);
-                    gr.FillRectangle(brush, l);
+                    gr.FillRectangle(brush, new Rectangle(x0 - 10, 0, 10, 51));
                 }
 
                 using (Brush brush = new SolidBrush(Color.FromArgb(0xB5, 0xC0, 0xCB)))
                 {
-                    Rectangle l = new Rectangle(x0 - 18, 51, 11, 11);
-                    gr.FillRectangle(brush, l);
+                    gr.FillRectangle(brush, new Rectangle(x0 - 18, 51, 11, 11));
                 }
 
                 // Arrowheads need a gap of at least 5 px; a smaller positive gap gets only the
@@ -323,10 +320,9 @@ namespace SELBERO.PF.R200Prt.UI.Controls
             {
                 if (this.InvokeRequired)
                 {
-                    SELBERO.BaseUI.General.Action<UIDataItem, enumVarAttribute> del = new SELBERO.BaseUI.General.Action<UIDataItem, enumVarAttribute>(this.UIDatatItem_Update);
                     // This re-posts to the UI thread without waiting. The handler runs again there
                     // and repeats the disposed check.
-                    BeginInvoke(del, new Object[] { item, attribute });
+                    BeginInvoke(new SELBERO.BaseUI.General.Action<UIDataItem, enumVarAttribute>(this.UIDatatItem_Update), new Object[] { item, attribute });
                 }
                 else
                 {

@@ -156,13 +156,11 @@ namespace SELBERO.PF.R200Prt.UI.Controls
                                     {
                                         curValue = 0;
                                     }
-                                    byte curValue2 = curValue.GetBitRange(4, 7);
-                                    curStr = curValue2.ToString("X");
+                                    curStr = curValue.GetBitRange(4, 7).ToString("X");
                                 }
                                 else
                                 {
-                                    byte curValue2 = curValue.GetBitRange(0, 3);
-                                    curStr = curValue2.ToString("X");
+                                    curStr = curValue.GetBitRange(0, 3).ToString("X");
                                 }
                                 g.DrawString(curStr, f, b, rect, fmt);
                             }
@@ -211,8 +209,7 @@ namespace SELBERO.PF.R200Prt.UI.Controls
                                 // Bits 2-3 of the last byte colour the two-cell state area: 0 is
                                 // red, 1 is yellow, and 2 or 3 is green. This area is drawn only
                                 // when a third value variable is configured.
-                                byte curValue2 = curValue.GetBitRange(2, 3);
-                                switch (curValue2)
+                                switch (curValue.GetBitRange(2, 3))
                                 {
                                     case 0:
                                         color1 = Color.FromArgb(255, 128, 128);
@@ -307,8 +304,7 @@ namespace SELBERO.PF.R200Prt.UI.Controls
                                 // Column k shows bit (7 - k % 8) of byte k / 8, which means bit 7
                                 // of byte 0 is leftmost. Bytes past the end of the array are shown
                                 // as zeros.
-                                byte curValue2 = curValue.GetBit((byte)(7 - k % 8));
-                                curStr = curValue2.ToString();
+                                curStr = curValue.GetBit((byte)(7 - k % 8)).ToString();
                                 g.DrawString(curStr, f, b, rect, fmt);
                             }
                         }
