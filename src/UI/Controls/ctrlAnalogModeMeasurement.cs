@@ -393,7 +393,7 @@ namespace SELBERO.PF.R200Prt.UI.Controls
             Int32 yoffset = m_BorderWidth / 2;
             brush = new SolidBrush(m_FillColor);
 
-            clsExtendedGraphics.FillRoundRectangle(gr, brush, (Int32)rect.X, yoffset, (Int32)rect.Width, (Int32)rect.Height, CRADIUS);
+            clsExtendedGraphics.FillRoundRectangle(gr, brush, rect.X, yoffset, rect.Width, rect.Height, CRADIUS);
             brush.Dispose(); brush = null;
 
             // clip drawing to background
@@ -411,7 +411,7 @@ namespace SELBERO.PF.R200Prt.UI.Controls
                 switch (sm.Mode)
                 {
                     case 1:
-                        DrawBar(gr, m_GreenBarColor, (Int32)rect.X, ctrlAnalogMode.GetXPosition(enumSwitchXPoint.SetPoint1, rect, false), yoffset, rect.Height, rect);
+                        DrawBar(gr, m_GreenBarColor, rect.X, ctrlAnalogMode.GetXPosition(enumSwitchXPoint.SetPoint1, rect, false), yoffset, rect.Height, rect);
                         break;
                     case 2:
                     case 3:
@@ -467,7 +467,7 @@ namespace SELBERO.PF.R200Prt.UI.Controls
 
             // The border is drawn after the fill and bars so it covers their edges.
             pen = new Pen(m_BorderColor, m_BorderWidth);
-            clsExtendedGraphics.DrawRoundRectangle(gr, pen, (Int32)rect.X, yoffset, (Int32)rect.Width, (Int32)rect.Height, CRADIUS);
+            clsExtendedGraphics.DrawRoundRectangle(gr, pen, rect.X, yoffset, rect.Width, rect.Height, CRADIUS);
             pen.Dispose(); pen = null;
 
             // The red distance marker is only shown while connected.

@@ -378,7 +378,7 @@ namespace SELBERO.PF.R200Prt.UI.Controls
                                             // an unsigned value. A field wider than 32 bits loses
                                             // its high bits. Bytes past the end of the array count
                                             // as zero.
-                                            dataValue2 = (uint)((dataValue2 << 1) + readValue.GetBit((byte)(7 - k % 8)));
+                                            dataValue2 = (dataValue2 << 1) + readValue.GetBit((byte)(7 - k % 8));
                                         }
 
 
@@ -419,7 +419,7 @@ namespace SELBERO.PF.R200Prt.UI.Controls
                                                     readValue = 0;
                                                 }
                                             }
-                                            dataValue2 = (uint)((dataValue2 << 1) + readValue.GetBit((byte)(7 - (m_BitNumberRange + k) % 8)));
+                                            dataValue2 = (dataValue2 << 1) + readValue.GetBit((byte)(7 - (m_BitNumberRange + k) % 8));
                                         }
 
                                         int showValue = (int)dataValue2;
