@@ -595,16 +595,16 @@ namespace SELBERO.PF.R200Prt.UI.Controls
                         {
                             // A direct cast from object unboxes, so it only succeeds when the item
                             // holds a boxed Int32.
-                            Int32 temp = (Int32)item.Value;
+                            Int32 factor = (Int32)item.Value;
                             m_RoundNum = 0;
 
                             // The number of decimals is the count of divisions by ten while the
                             // factor exceeds 10. For example, 100 gives 1, 1000 gives 2, and 10 or
                             // less gives 0.
-                            while (temp > 10)
+                            while (factor > 10)
                             {
                                 m_RoundNum++;
-                                temp = temp / 10;
+                                factor = factor / 10;
                             }
                         }
 
