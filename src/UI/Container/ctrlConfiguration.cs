@@ -396,7 +396,7 @@ namespace SELBERO.PF.R200Prt.UI.Container
             // 1. Test First, whether the control is already instantiated
             if (m_ControlList.ContainsKey(displayname) == true)
             {
-                returnControl = m_ControlList[displayname] as BaseUi.UI.Display.ctrlBaseDisplayControl;
+                returnControl = m_ControlList[displayname];
                 return (returnControl);
             }
 
