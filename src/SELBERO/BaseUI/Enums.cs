@@ -71,7 +71,6 @@ namespace SELBERO.BaseUI
         None = 0,
         /// <summary>The control is disabled (greyed out).</summary>
         Disabled = 1,
-        Disable = Disabled,
     }
 
     /// <summary>

@@ -480,7 +480,7 @@ namespace SELBERO.PF.R200Prt.UI.Container
                         // before that update arrives, selects the standard page.
                         if (m_DeviceType == "OQT")
                         {
-                            displayControl = new SELBERO.PF.R200Prt.UI.Display.ctrlDisplayDiagnosisProcessDataOqt(); ;
+                            displayControl = new SELBERO.PF.R200Prt.UI.Display.ctrlDisplayDiagnosisProcessDataOqt();
                         }
                         else
                         {

@@ -336,7 +336,6 @@ namespace SELBERO.PF.R200Prt.UI.Controls
                     }
                     else if (item.VariableName == this.m_MeasurementOffsetVariable)
                     {
-                        // The offset is taken as a whole number before it is stored.
                         m_MeasurementOffset = Convert.ToSingle(item.Value);
                         repaint = true;
                     }

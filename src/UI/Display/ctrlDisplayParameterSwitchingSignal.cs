@@ -320,7 +320,7 @@ namespace SELBERO.PF.R200Prt.UI.Display
             this.txtSetPoint1.Location = new System.Drawing.Point(145, 158);
             this.txtSetPoint1.MaxLength = 6;
             this.txtSetPoint1.Name = "txtSetPoint1";
-            this.txtSetPoint1.ReadonlyHandlingMode = SELBERO.BaseUI.enumReadonlyHandlingMode.Disable;
+            this.txtSetPoint1.ReadonlyHandlingMode = SELBERO.BaseUI.enumReadonlyHandlingMode.Disabled;
             this.txtSetPoint1.Size = new System.Drawing.Size(66, 22);
             this.txtSetPoint1.TabIndex = 0;
             // 
@@ -329,7 +329,7 @@ namespace SELBERO.PF.R200Prt.UI.Display
             this.lblCSetPoint1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lblCSetPoint1.Location = new System.Drawing.Point(35, 158);
             this.lblCSetPoint1.Name = "lblCSetPoint1";
-            this.lblCSetPoint1.ReadonlyHandlingMode = SELBERO.BaseUI.enumReadonlyHandlingMode.Disable;
+            this.lblCSetPoint1.ReadonlyHandlingMode = SELBERO.BaseUI.enumReadonlyHandlingMode.Disabled;
             this.lblCSetPoint1.Size = new System.Drawing.Size(116, 22);
             this.lblCSetPoint1.TabIndex = 90;
             this.lblCSetPoint1.Text = "#SetPoint1#";
@@ -379,7 +379,7 @@ namespace SELBERO.PF.R200Prt.UI.Display
             this.txtSetPoint2.Location = new System.Drawing.Point(145, 197);
             this.txtSetPoint2.MaxLength = 6;
             this.txtSetPoint2.Name = "txtSetPoint2";
-            this.txtSetPoint2.ReadonlyHandlingMode = SELBERO.BaseUI.enumReadonlyHandlingMode.Disable;
+            this.txtSetPoint2.ReadonlyHandlingMode = SELBERO.BaseUI.enumReadonlyHandlingMode.Disabled;
             this.txtSetPoint2.Size = new System.Drawing.Size(66, 22);
             this.txtSetPoint2.TabIndex = 1;
             // 
@@ -388,7 +388,7 @@ namespace SELBERO.PF.R200Prt.UI.Display
             this.lblCSetPoint2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lblCSetPoint2.Location = new System.Drawing.Point(35, 197);
             this.lblCSetPoint2.Name = "lblCSetPoint2";
-            this.lblCSetPoint2.ReadonlyHandlingMode = SELBERO.BaseUI.enumReadonlyHandlingMode.Disable;
+            this.lblCSetPoint2.ReadonlyHandlingMode = SELBERO.BaseUI.enumReadonlyHandlingMode.Disabled;
             this.lblCSetPoint2.Size = new System.Drawing.Size(116, 22);
             this.lblCSetPoint2.TabIndex = 95;
             this.lblCSetPoint2.Text = "#SetPoint2#";
@@ -423,7 +423,7 @@ namespace SELBERO.PF.R200Prt.UI.Display
             this.lblCSetpointOffset.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lblCSetpointOffset.Location = new System.Drawing.Point(319, 358);
             this.lblCSetpointOffset.Name = "lblCSetpointOffset";
-            this.lblCSetpointOffset.ReadonlyHandlingMode = SELBERO.BaseUI.enumReadonlyHandlingMode.Disable;
+            this.lblCSetpointOffset.ReadonlyHandlingMode = SELBERO.BaseUI.enumReadonlyHandlingMode.Disabled;
             this.lblCSetpointOffset.Size = new System.Drawing.Size(161, 22);
             this.lblCSetpointOffset.TabIndex = 99;
             this.lblCSetpointOffset.Text = "#SetpointOffset#";
@@ -451,7 +451,7 @@ namespace SELBERO.PF.R200Prt.UI.Display
             this.txtSetpointOffset.Location = new System.Drawing.Point(319, 387);
             this.txtSetpointOffset.MaxLength = 6;
             this.txtSetpointOffset.Name = "txtSetpointOffset";
-            this.txtSetpointOffset.ReadonlyHandlingMode = SELBERO.BaseUI.enumReadonlyHandlingMode.Disable;
+            this.txtSetpointOffset.ReadonlyHandlingMode = SELBERO.BaseUI.enumReadonlyHandlingMode.Disabled;
             this.txtSetpointOffset.Size = new System.Drawing.Size(180, 22);
             this.txtSetpointOffset.TabIndex = 4;
             // 

@@ -10,9 +10,6 @@ namespace SELBERO.BaseUI.Classes
     {
         /// <summary>The value of the data set.</summary>
         Value = 0,
-        enumVarAttribute_Value = Value,
-        stvaValue = Value,
-        Vdav = Value,
         /// <summary>The current value of the data set, as the user edits it.</summary>
         Current = 1,
         /// <summary>The value last read from the device.</summary>
