@@ -714,12 +714,12 @@ namespace SELBERO.PF.R200Prt.UI.Controls
             // read from the non-scope dataset.
             if (m_MeasurementRangeMaxVariable != "")
             {
-                DisplayManager.AddUIDataItem(enumDataset.Nonscope, m_MeasurementRangeMaxVariable, UIDatatItem_Update,
+                DisplayManager.AddUIDataItem(enumDataset.Identification, m_MeasurementRangeMaxVariable, UIDatatItem_Update,
                     new enumVarAttribute[] { enumVarAttribute.Value });
             }
             if (m_MeasurementRangeMinVariable != "")
             {
-                DisplayManager.AddUIDataItem(enumDataset.Nonscope, m_MeasurementRangeMinVariable, UIDatatItem_Update,
+                DisplayManager.AddUIDataItem(enumDataset.Identification, m_MeasurementRangeMinVariable, UIDatatItem_Update,
                     new enumVarAttribute[] { enumVarAttribute.Value });
             }
             // The distance comes from the connection dataset, while switch mode and set points
@@ -745,7 +745,7 @@ namespace SELBERO.PF.R200Prt.UI.Controls
             }
             DisplayManager.AddUIDataItem(this.Dataset, m_MeasurementOffsetVariable, UIDatatItem_Update,
                 new enumVarAttribute[] { enumVarAttribute.Value });
-            DisplayManager.AddUIDataItem(enumDataset.Nonscope, VAR.VarResolutionFactor.ToString(),
+            DisplayManager.AddUIDataItem(enumDataset.Identification, VAR.VarResolutionFactor.ToString(),
                 UIDatatItem_Update, new enumVarAttribute[] { enumVarAttribute.Value });
         }
 

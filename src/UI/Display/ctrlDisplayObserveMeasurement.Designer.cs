@@ -64,7 +64,7 @@ namespace SELBERO.PF.R200Prt.UI.Display
             // lblDistance
             // 
             this.lblDistance.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lblDistance.Dataset = SELBERO.BaseUI.enumDataset.Dataset2;
+            this.lblDistance.Dataset = SELBERO.BaseUI.enumDataset.ReadValue;
             this.lblDistance.Font = new System.Drawing.Font("Arial", 20.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lblDistance.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.BGColorReadWrite;
             this.lblDistance.Location = new System.Drawing.Point(130, 99);
@@ -90,7 +90,7 @@ namespace SELBERO.PF.R200Prt.UI.Display
             // 
             // lblCDistanceUnit
             // 
-            this.lblCDistanceUnit.Dataset = SELBERO.BaseUI.enumDataset.Dataset2;
+            this.lblCDistanceUnit.Dataset = SELBERO.BaseUI.enumDataset.ReadValue;
             this.lblCDistanceUnit.Font = new System.Drawing.Font("Arial", 20.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lblCDistanceUnit.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.NoBorder;
             this.lblCDistanceUnit.Location = new System.Drawing.Point(268, 99);
@@ -105,7 +105,7 @@ namespace SELBERO.PF.R200Prt.UI.Display
             // ctrlQuality
             // 
             this.ctrlQuality.BorderStyle = BorderStyle.FixedSingle;
-            this.ctrlQuality.Dataset = enumDataset.Dataset2;
+            this.ctrlQuality.Dataset = enumDataset.ReadValue;
             this.ctrlQuality.Location = new System.Drawing.Point(391, 99);
             this.ctrlQuality.Name = "ctrlQuality";
             this.ctrlQuality.ShowBorder = false;
@@ -127,7 +127,7 @@ namespace SELBERO.PF.R200Prt.UI.Display
             // lblSwitchingSignal2
             // 
             this.lblSwitchingSignal2.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lblSwitchingSignal2.Dataset = SELBERO.BaseUI.enumDataset.Dataset2;
+            this.lblSwitchingSignal2.Dataset = SELBERO.BaseUI.enumDataset.ReadValue;
             this.lblSwitchingSignal2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lblSwitchingSignal2.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.BGColorRead;
             this.lblSwitchingSignal2.Location = new System.Drawing.Point(36, 385);
@@ -165,7 +165,7 @@ namespace SELBERO.PF.R200Prt.UI.Display
             // lblSwitchingSignal1
             // 
             this.lblSwitchingSignal1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lblSwitchingSignal1.Dataset = SELBERO.BaseUI.enumDataset.Dataset2;
+            this.lblSwitchingSignal1.Dataset = SELBERO.BaseUI.enumDataset.ReadValue;
             this.lblSwitchingSignal1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lblSwitchingSignal1.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.BGColorRead;
             this.lblSwitchingSignal1.Location = new System.Drawing.Point(36, 291);
@@ -202,7 +202,7 @@ namespace SELBERO.PF.R200Prt.UI.Display
             // 
             // ctrlMeasurement
             // 
-            this.ctrlMeasurement.Dataset = SELBERO.BaseUI.enumDataset.Dataset2;
+            this.ctrlMeasurement.Dataset = SELBERO.BaseUI.enumDataset.ReadValue;
             this.ctrlMeasurement.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.ctrlMeasurement.Location = new System.Drawing.Point(192, 150);
             this.ctrlMeasurement.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);

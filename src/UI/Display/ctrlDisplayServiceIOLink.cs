@@ -209,7 +209,7 @@ namespace SELBERO.PF.R200Prt.UI.Display
             // lblVendorId
             //
             lblVendorId.BorderStyle = BorderStyle.FixedSingle;
-            lblVendorId.Dataset = enumDataset.Mmpp;
+            lblVendorId.Dataset = enumDataset.Identification;
             lblVendorId.Font = new Font("Arial", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             lblVendorId.LabelType = EnumBaseLabelType.CurrentValueLabel;
             lblVendorId.Location = new Point(36, 68);
@@ -248,7 +248,7 @@ namespace SELBERO.PF.R200Prt.UI.Display
             // lblVendorIdHex
             //
             lblVendorIdHex.BorderStyle = BorderStyle.FixedSingle;
-            lblVendorIdHex.Dataset = enumDataset.Mmpp;
+            lblVendorIdHex.Dataset = enumDataset.Identification;
             lblVendorIdHex.Font = new Font("Arial", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             lblVendorIdHex.LabelType = EnumBaseLabelType.CurrentValueLabel;
             lblVendorIdHex.Location = new Point(211, 68);
@@ -275,7 +275,7 @@ namespace SELBERO.PF.R200Prt.UI.Display
             // lblDeviceIdHex
             //
             lblDeviceIdHex.BorderStyle = BorderStyle.FixedSingle;
-            lblDeviceIdHex.Dataset = enumDataset.Mmpp;
+            lblDeviceIdHex.Dataset = enumDataset.Identification;
             lblDeviceIdHex.Font = new Font("Arial", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             lblDeviceIdHex.LabelType = EnumBaseLabelType.CurrentValueLabel;
             lblDeviceIdHex.Location = new Point(211, 126);
@@ -302,7 +302,7 @@ namespace SELBERO.PF.R200Prt.UI.Display
             // lblDeviceId
             //
             lblDeviceId.BorderStyle = BorderStyle.FixedSingle;
-            lblDeviceId.Dataset = enumDataset.Mmpp;
+            lblDeviceId.Dataset = enumDataset.Identification;
             lblDeviceId.Font = new Font("Arial", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             lblDeviceId.LabelType = EnumBaseLabelType.CurrentValueLabel;
             lblDeviceId.Location = new Point(36, 126);
@@ -353,7 +353,7 @@ namespace SELBERO.PF.R200Prt.UI.Display
             // lblMinCylcleTime
             //
             lblMinCylcleTime.BorderStyle = BorderStyle.FixedSingle;
-            lblMinCylcleTime.Dataset = enumDataset.Mmpp;
+            lblMinCylcleTime.Dataset = enumDataset.Identification;
             lblMinCylcleTime.Font = new Font("Arial", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             lblMinCylcleTime.LabelType = EnumBaseLabelType.CurrentValueLabel;
             lblMinCylcleTime.Location = new Point(36, 300);
@@ -379,7 +379,7 @@ namespace SELBERO.PF.R200Prt.UI.Display
             // lblProtocolVersion
             //
             lblProtocolVersion.BorderStyle = BorderStyle.FixedSingle;
-            lblProtocolVersion.Dataset = enumDataset.Mmpp;
+            lblProtocolVersion.Dataset = enumDataset.Identification;
             lblProtocolVersion.Font = new Font("Arial", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             lblProtocolVersion.LabelType = EnumBaseLabelType.CurrentValueLabel;
             lblProtocolVersion.Location = new Point(36, 242);
@@ -418,7 +418,7 @@ namespace SELBERO.PF.R200Prt.UI.Display
             // lblMasterCylcleTime
             //
             lblMasterCylcleTime.BorderStyle = BorderStyle.FixedSingle;
-            lblMasterCylcleTime.Dataset = enumDataset.Mmpp;
+            lblMasterCylcleTime.Dataset = enumDataset.Identification;
             lblMasterCylcleTime.Font = new Font("Arial", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             lblMasterCylcleTime.LabelType = EnumBaseLabelType.CurrentValueLabel;
             lblMasterCylcleTime.Location = new Point(36, 358);
@@ -457,7 +457,7 @@ namespace SELBERO.PF.R200Prt.UI.Display
             // lblProcessDataOutput
             //
             lblProcessDataOutput.BorderStyle = BorderStyle.FixedSingle;
-            lblProcessDataOutput.Dataset = enumDataset.Mmpp;
+            lblProcessDataOutput.Dataset = enumDataset.Identification;
             lblProcessDataOutput.Font = new Font("Arial", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             lblProcessDataOutput.LabelType = EnumBaseLabelType.CurrentValueLabel;
             lblProcessDataOutput.Location = new Point(211, 358);
@@ -496,7 +496,7 @@ namespace SELBERO.PF.R200Prt.UI.Display
             // lblProcessDataInput
             //
             lblProcessDataInput.BorderStyle = BorderStyle.FixedSingle;
-            lblProcessDataInput.Dataset = enumDataset.Mmpp;
+            lblProcessDataInput.Dataset = enumDataset.Identification;
             lblProcessDataInput.Font = new Font("Arial", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             lblProcessDataInput.LabelType = EnumBaseLabelType.CurrentValueLabel;
             lblProcessDataInput.Location = new Point(211, 300);
@@ -522,7 +522,7 @@ namespace SELBERO.PF.R200Prt.UI.Display
             // lblSIOSupport
             //
             lblSIOSupport.BorderStyle = BorderStyle.FixedSingle;
-            lblSIOSupport.Dataset = enumDataset.Mmpp;
+            lblSIOSupport.Dataset = enumDataset.Identification;
             lblSIOSupport.Font = new Font("Arial", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             lblSIOSupport.LabelType = EnumBaseLabelType.Custom;
             lblSIOSupport.Location = new Point(211, 242);

@@ -138,7 +138,7 @@ namespace SELBERO.PF.R200Prt.UI.Display
             // lblSensorRangeMax
             // 
             this.lblSensorRangeMax.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lblSensorRangeMax.Dataset = SELBERO.BaseUI.enumDataset.PARAMETER;
+            this.lblSensorRangeMax.Dataset = SELBERO.BaseUI.enumDataset.Parameter;
             this.lblSensorRangeMax.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lblSensorRangeMax.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.PARAMETER;
             this.lblSensorRangeMax.Location = new System.Drawing.Point(36, 68);
@@ -162,7 +162,7 @@ namespace SELBERO.PF.R200Prt.UI.Display
             // lblSensorRangeMin
             // 
             this.lblSensorRangeMin.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lblSensorRangeMin.Dataset = SELBERO.BaseUI.enumDataset.PARAMETER;
+            this.lblSensorRangeMin.Dataset = SELBERO.BaseUI.enumDataset.Parameter;
             this.lblSensorRangeMin.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lblSensorRangeMin.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.PARAMETER;
             this.lblSensorRangeMin.Location = new System.Drawing.Point(36, 126);
@@ -186,7 +186,7 @@ namespace SELBERO.PF.R200Prt.UI.Display
             // lblHardwareRevision
             // 
             this.lblHardwareRevision.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lblHardwareRevision.Dataset = SELBERO.BaseUI.enumDataset.PARAMETER;
+            this.lblHardwareRevision.Dataset = SELBERO.BaseUI.enumDataset.Parameter;
             this.lblHardwareRevision.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lblHardwareRevision.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.PARAMETER;
             this.lblHardwareRevision.Location = new System.Drawing.Point(36, 277);
@@ -232,7 +232,7 @@ namespace SELBERO.PF.R200Prt.UI.Display
             // lblFirmwareRevision
             // 
             this.lblFirmwareRevision.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lblFirmwareRevision.Dataset = SELBERO.BaseUI.enumDataset.PARAMETER;
+            this.lblFirmwareRevision.Dataset = SELBERO.BaseUI.enumDataset.Parameter;
             this.lblFirmwareRevision.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lblFirmwareRevision.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.PARAMETER;
             this.lblFirmwareRevision.Location = new System.Drawing.Point(36, 335);
@@ -256,7 +256,7 @@ namespace SELBERO.PF.R200Prt.UI.Display
             // lblConfigurableInOutput
             // 
             this.lblConfigurableInOutput.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lblConfigurableInOutput.Dataset = SELBERO.BaseUI.enumDataset.PARAMETER;
+            this.lblConfigurableInOutput.Dataset = SELBERO.BaseUI.enumDataset.Parameter;
             this.lblConfigurableInOutput.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lblConfigurableInOutput.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.PARAMETER;
             this.lblConfigurableInOutput.Location = new System.Drawing.Point(297, 68);
@@ -280,7 +280,7 @@ namespace SELBERO.PF.R200Prt.UI.Display
             // lblAnalogOutput
             // 
             this.lblAnalogOutput.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lblAnalogOutput.Dataset = SELBERO.BaseUI.enumDataset.PARAMETER;
+            this.lblAnalogOutput.Dataset = SELBERO.BaseUI.enumDataset.Parameter;
             this.lblAnalogOutput.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lblAnalogOutput.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.PARAMETER;
             this.lblAnalogOutput.Location = new System.Drawing.Point(297, 126);
@@ -306,7 +306,7 @@ namespace SELBERO.PF.R200Prt.UI.Display
             // lblConfigurabelInput
             // 
             this.lblConfigurabelInput.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lblConfigurabelInput.Dataset = SELBERO.BaseUI.enumDataset.PARAMETER;
+            this.lblConfigurabelInput.Dataset = SELBERO.BaseUI.enumDataset.Parameter;
             this.lblConfigurabelInput.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lblConfigurabelInput.LabelType = SELBERO.BaseUI.GenericControl.EnumBaseLabelType.PARAMETER;
             this.lblConfigurabelInput.Location = new System.Drawing.Point(297, 190);
