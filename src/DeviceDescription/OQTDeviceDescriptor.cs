@@ -82,17 +82,17 @@ using SELBERO.PF.R200Prt.Cmds;
             }
 
             if (deviceelement.HasAttribute("SPOffsetMin"))
-                m_SPOffsetMin = ToolFunctions.ToUltraFloat(deviceelement.GetAttribute("SPOffsetMin"));
+                m_SPOffsetMin = ToolFunctions.ToFloat(deviceelement.GetAttribute("SPOffsetMin"));
             if (deviceelement.HasAttribute("SPOffsetMax"))
-                m_SPOffsetMax = ToolFunctions.ToUltraFloat(deviceelement.GetAttribute("SPOffsetMax"));
+                m_SPOffsetMax = ToolFunctions.ToFloat(deviceelement.GetAttribute("SPOffsetMax"));
 
             // These are set through the private auto property setters, so they default to 0 when
             // the attribute is absent.
             if (deviceelement.HasAttribute("MeasurementOffsetMin"))
-                MeasurementOffsetMin = ToolFunctions.ToUltraFloat(deviceelement.GetAttribute("MeasurementOffsetMin"));
+                MeasurementOffsetMin = ToolFunctions.ToFloat(deviceelement.GetAttribute("MeasurementOffsetMin"));
 
             if (deviceelement.HasAttribute("MeasurementOffsetMax"))
-                MeasurementOffsetMax = ToolFunctions.ToUltraFloat(deviceelement.GetAttribute("MeasurementOffsetMax"));
+                MeasurementOffsetMax = ToolFunctions.ToFloat(deviceelement.GetAttribute("MeasurementOffsetMax"));
         }
 
         /// <summary>

@@ -163,7 +163,7 @@ namespace SELBERO.DTM.General
         /// <summary>
         /// Parses a float with '.' or ',' as decimal separator; 0 when it is no number.
         /// </summary>
-        public static float ToUltraFloat(string text)
+        public static float ToFloat(string text)
         {
             float number;
             if (float.TryParse((text ?? "").Trim().Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out number))
